@@ -278,7 +278,7 @@ namespace EFT
 				this.method_84();
 				UnityEngine.Object.Destroy(handsController);
 			}
-			GClass1739 movementContext = this.MovementContext;
+			GClass1397 movementContext = this.MovementContext;
 			if (movementContext != null)
 			{
 				movementContext.Dispose();

@@ -1,0 +1,77 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Comfort.Common;
+using EFT;
+using EFT.InventoryLogic;
+using EFT.Interactive;
+using EFT.HealthSystem;
+using EFT.Animations;
+using EFT.MovingPlatforms;
+using EFT.UI;
+using EFT.Ballistics;
+using EFT.EnvironmentEffect;
+using EFT.Game.Spawning;
+using UnityEngine;
+
+namespace EFT
+{
+	public enum CommandStatus
+	{
+		Begin,
+	}
+
+	public enum EDoorState
+	{
+	}
+
+	public enum EPhraseTrigger
+	{
+		OnBeingHurt,
+		NeedAmmo,
+	}
+
+	[System.Flags]
+	public enum EPhysicalCondition
+	{
+		LeftLegDamaged = 1,
+		RightLegDamaged = 2,
+		OnPainkillers = 4,
+		LeftArmDamaged = 8,
+		RightArmDamaged = 16,
+	}
+
+	public enum EPlayerPose
+	{
+		Stand,
+		Duck,
+		Prone,
+	}
+
+	public enum EPlayerState
+	{
+		ProneMove,
+		Run,
+		Sprint,
+		Jump,
+		BreachDoor,
+	}
+
+	public enum ETagStatus
+	{
+	}
+
+	public enum EUpdateMode
+	{
+	}
+
+	public enum EUpdateQueue
+	{
+	}
+
+	public enum EVoipState
+	{
+	}
+}

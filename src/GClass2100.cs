@@ -1,0 +1,139 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Comfort.Common;
+using EFT;
+using EFT.InventoryLogic;
+using EFT.Interactive;
+using EFT.HealthSystem;
+using EFT.Animations;
+using EFT.MovingPlatforms;
+using EFT.UI;
+using EFT.Ballistics;
+using EFT.EnvironmentEffect;
+using EFT.Game.Spawning;
+using UnityEngine;
+
+public class GClass2100
+{
+	public GClass2100(Profile profile, int idGeneratorId, bool examined)
+	{
+	}
+
+	public Profile Profile { get; set; }
+
+	public InventoryClass Inventory { get; set; }
+
+	public string ID { get; set; }
+
+	public Item RootItem { get; set; }
+
+	public Item QuestStashItem { get; set; }
+
+	public Item QuestRaidItem { get; set; }
+
+	public bool IsChangingWeapon { get; set; }
+
+	protected ushort ushort_0;
+
+	public virtual Task<IResult> TryRunNetworkTransaction(GStruct267 operationResult, Callback callback = null)
+	{
+		return default;
+	}
+
+	public virtual Item ItemInHands { get; protected set; }
+
+	public virtual bool Locked { get; set; }
+
+	public void UpdateLockedStatus()
+	{
+	}
+
+	protected virtual void OutProcess(GClass2097 executor, Item item, ItemAddress from, ItemAddress to, GInterface235 operation, Callback callback)
+	{
+	}
+
+	protected virtual void InProcess(GClass2097 executor, Item item, ItemAddress to, bool succeed, GInterface235 operation, Callback callback)
+	{
+	}
+
+	public virtual void InventoryCheckMagazine(GClass2026 magazine, bool notify)
+	{
+	}
+
+	public virtual void StrictCheckMagazine(GClass2026 magazine, bool status, int skill = 0, bool notify = false, bool useOperation = true)
+	{
+	}
+
+	public void NotifyMagazineChecked(string shortName)
+	{
+	}
+
+	public void method_25(GClass2026 magazine, bool status, int skill, bool useOperation, bool notify)
+	{
+	}
+
+	public virtual void StopProcesses()
+	{
+	}
+
+	public virtual void ThrowItem(Item item, Callback callback = null, bool downDirection = false)
+	{
+	}
+
+	public void CheckChamber(Weapon weapon, bool status)
+	{
+	}
+
+	public void Execute(GClass2164 operation, Callback callback)
+	{
+	}
+
+	protected virtual GClass2198 ToggleItem(TogglableComponent togglable)
+	{
+		return default;
+	}
+
+	public virtual void SetupItem(Item item, string zone, Vector3 position, Quaternion rotation, float setupTime, Callback callback = null)
+	{
+	}
+
+	public virtual void CheckMagazineAmmoDepend(GClass2026 magazine, Action callback, bool useOperation, bool allowUncheck = false)
+	{
+	}
+
+	public virtual bool CheckItemAction(Item item, ItemAddress location)
+	{
+		return default;
+	}
+
+	public bool IsInventoryBlocked()
+	{
+		return default;
+	}
+
+	internal virtual bool vmethod_0(GClass2164 operation)
+	{
+		return default;
+	}
+
+	public bool IsAtReachablePlace(Item item)
+	{
+		return default;
+	}
+
+	public void RaiseInOutProcessEvents(GEventArgs17 args)
+	{
+	}
+
+	public void ExecuteShotOperation(FaceShieldComponent armor)
+	{
+	}
+
+	public bool CanThrow(Item item)
+	{
+		return default;
+	}
+}

@@ -1,0 +1,66 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Comfort.Common;
+using EFT;
+using EFT.InventoryLogic;
+using EFT.Interactive;
+using EFT.HealthSystem;
+using EFT.Animations;
+using EFT.MovingPlatforms;
+using EFT.UI;
+using EFT.Ballistics;
+using EFT.EnvironmentEffect;
+using EFT.Game.Spawning;
+using UnityEngine;
+
+namespace EFT
+{
+	public class GameWorld
+	{
+		public GStruct269<ItemAddress> ToItemAddress(GClass1284 descriptor)
+		{
+			return default;
+		}
+
+		public GClass2097 FindControllerById(string id)
+		{
+			return default;
+		}
+
+		public GStruct269<(Item, object)> FindItemWithWorldData(string itemId)
+		{
+			return default;
+		}
+
+		public static LootItem FindLootItem(string itemId, Vector3 position)
+		{
+			return default;
+		}
+
+		public StationaryWeapon FindStationaryWeapon(string id)
+		{
+			return default;
+		}
+
+		public void UnregisterPlayer(Player player)
+		{
+		}
+
+		public SpeakerManager SpeakerManager { get; set; }
+	}
+
+	public class LevelSettings
+	{
+		public Vector3 NorthVector { get; set; }
+	}
+
+	public class SpeakerManager
+	{
+		public void RemoveFromGroup(Player player)
+		{
+		}
+	}
+}

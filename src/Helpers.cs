@@ -1,0 +1,119 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Comfort.Common;
+using EFT;
+using EFT.InventoryLogic;
+using EFT.Interactive;
+using EFT.HealthSystem;
+using EFT.Animations;
+using EFT.MovingPlatforms;
+using EFT.UI;
+using EFT.Ballistics;
+using EFT.EnvironmentEffect;
+using EFT.Game.Spawning;
+using UnityEngine;
+
+public class BindableState<T>
+{
+	public T Value { get; set; }
+}
+
+public class GAttribute10 : System.Attribute
+{
+	public GAttribute10(Type type)
+	{
+	}
+}
+
+public class GClass700<T>
+{
+	public static T GenerateDrop(List<GClass700<T>.GStruct38<float, T>> drops)
+	{
+		return default;
+	}
+
+	public static T GenerateDrop(List<GClass700<T>.GStruct38<float, T>> drops, float roll)
+	{
+		return default;
+	}
+
+	public struct GStruct38<T1, T2>
+	{
+		public GStruct38(T1 weight, T2 value)
+		{
+		}
+	}
+}
+
+public class GClass720
+{
+	public static void HandleExceptions(Task task)
+	{
+	}
+}
+
+public class GClass730
+{
+	public float Value { get; set; }
+
+	public void SetDirty()
+	{
+	}
+}
+
+public class GClass742
+{
+	public void Dispose()
+	{
+	}
+}
+
+public class GClass744<T>
+{
+	public static Dictionary<T, TValue> GetDictWith<TValue>()
+	{
+		return default;
+	}
+}
+
+public class GClass1247
+{
+	public static float PastTime { get; set; }
+}
+
+public class GClass2253
+{
+	public GClass2253(int seed)
+	{
+	}
+
+	public float GetRandomFloat()
+	{
+		return default;
+	}
+}
+
+public class GClass2541
+{
+}
+
+public static class MathExtensions
+{
+	public static bool Positive(this float value)
+	{
+		return default;
+	}
+
+	public static bool IsAnyComponentInfinity(this Vector2 v)
+	{
+		return default;
+	}
+
+	public static bool IsAnyComponentNaN(this Vector2 v)
+	{
+		return default;
+	}
+}

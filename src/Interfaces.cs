@@ -1,0 +1,113 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Comfort.Common;
+using EFT;
+using EFT.InventoryLogic;
+using EFT.Interactive;
+using EFT.HealthSystem;
+using EFT.Animations;
+using EFT.MovingPlatforms;
+using EFT.UI;
+using EFT.Ballistics;
+using EFT.EnvironmentEffect;
+using EFT.Game.Spawning;
+using UnityEngine;
+
+public interface GInterface9
+{
+	RuntimeAnimatorController runtimeAnimatorController { get; }
+}
+
+public interface GInterface24
+{
+}
+
+public interface GInterface74
+{
+}
+
+public interface GInterface75
+{
+}
+
+public interface GInterface76
+{
+}
+
+public interface GInterface87
+{
+}
+
+public interface GInterface93
+{
+}
+
+public interface GInterface94
+{
+}
+
+public interface GInterface95
+{
+}
+
+public interface GInterface96
+{
+}
+
+public interface GInterface97
+{
+}
+
+public interface GInterface98
+{
+}
+
+public interface GInterface99
+{
+}
+
+public interface GInterface100
+{
+}
+
+public interface GInterface101
+{
+}
+
+public interface GInterface104
+{
+}
+
+public interface GInterface105
+{
+}
+
+public interface GInterface106
+{
+}
+
+public interface GInterface112
+{
+}
+
+public interface GInterface117
+{
+}
+
+public interface GInterface189
+{
+}
+
+public interface GInterface235
+{
+}
+
+namespace EFT
+{
+	public interface IAIDetails
+	{
+	}
+}

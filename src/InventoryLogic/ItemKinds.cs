@@ -1,0 +1,41 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Comfort.Common;
+using EFT;
+using EFT.InventoryLogic;
+using EFT.Interactive;
+using EFT.HealthSystem;
+using EFT.Animations;
+using EFT.MovingPlatforms;
+using EFT.UI;
+using EFT.Ballistics;
+using EFT.EnvironmentEffect;
+using EFT.Game.Spawning;
+using UnityEngine;
+
+public class GClass1989 : Item
+{
+}
+
+public class GClass2036 : Item
+{
+}
+
+public class GClass2059 : Item
+{
+}
+
+public class GClass2067 : Item
+{
+}
+
+public class GClass2074 : Item
+{
+}
+
+public class GClass2079 : Item
+{
+}

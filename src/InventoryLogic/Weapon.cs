@@ -1,0 +1,127 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Comfort.Common;
+using EFT;
+using EFT.InventoryLogic;
+using EFT.Interactive;
+using EFT.HealthSystem;
+using EFT.Animations;
+using EFT.MovingPlatforms;
+using EFT.UI;
+using EFT.Ballistics;
+using EFT.EnvironmentEffect;
+using EFT.Game.Spawning;
+using UnityEngine;
+
+public class BulletClass : Item
+{
+	public float MalfMisfireChance { get; set; }
+
+	public float MalfFeedChance { get; set; }
+}
+
+public class GClass2007
+{
+	public GClass2007(Slot slot)
+	{
+	}
+
+	public GClass2007.SightType Type { get; set; }
+
+	public enum SightType
+	{
+		Holo,
+	}
+}
+
+public class GClass2026 : Item
+{
+	public int Count { get; set; }
+
+	public int MaxCount { get; set; }
+
+	public float CheckTimeModifier { get; set; }
+}
+
+namespace EFT.InventoryLogic
+{
+	public class MalfState
+	{
+		public bool SlideOnOverheatReached { get; set; }
+
+		public bool IsKnownMalfunction(string profileId)
+		{
+			return default;
+		}
+	}
+
+	public class WeaponTemplate
+	{
+		public float AimSensitivity { get; set; }
+	}
+
+	public class Weapon : Item
+	{
+		public bool AllowFeed { get; set; }
+
+		public bool AllowMisfire { get; set; }
+
+		public bool AllowJam { get; set; }
+
+		public bool AllowSlide { get; set; }
+
+		public bool AllowMalfunction { get; set; }
+
+		public MalfState MalfState { get; set; }
+
+		public BindableState<int> AimIndex { get; set; }
+
+		public float ErgonomicsTotal { get; set; }
+
+		public float TotalShotgunDispersion { get; set; }
+
+		public float SpeedFactor { get; set; }
+
+		public float GetSingleItemTotalWeight()
+		{
+			return default;
+		}
+
+		public float GetTotalCenterOfImpact(bool removeBaseDispersion)
+		{
+			return default;
+		}
+
+		public IEnumerable<Slot> AllSlots { get; set; }
+
+		public WeaponTemplate Template { get; set; }
+
+		public bool IsMultiBarrel { get; set; }
+
+		public GClass2026 GetCurrentMagazine()
+		{
+			return default;
+		}
+
+		public enum EMalfunctionSource
+		{
+			Durability,
+			Ammo,
+			Magazine,
+			Overheat,
+		}
+
+		public enum EMalfunctionState
+		{
+			None,
+			Misfire,
+			Jam,
+			HardSlide,
+			SoftSlide,
+			Feed,
+		}
+	}
+}

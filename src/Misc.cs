@@ -1,0 +1,72 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Comfort.Common;
+using EFT;
+using EFT.InventoryLogic;
+using EFT.Interactive;
+using EFT.HealthSystem;
+using EFT.Animations;
+using EFT.MovingPlatforms;
+using EFT.UI;
+using EFT.Ballistics;
+using EFT.EnvironmentEffect;
+using EFT.Game.Spawning;
+using UnityEngine;
+
+public class BotGroupClass
+{
+}
+
+public class GClass459
+{
+}
+
+public class GClass507
+{
+}
+
+public class GClass510
+{
+}
+
+public class GClass1503
+{
+}
+
+public class GClass1752
+{
+	public void Dispose()
+	{
+	}
+}
+
+public delegate void GDelegate27();
+
+public delegate void GDelegate34(Player player);
+
+public delegate void GDelegate35(Player player);
+
+public struct GStruct50
+{
+}
+
+public struct GStruct236
+{
+	public string ParentId;
+
+	public string Id;
+}
+
+namespace EFT
+{
+	public class GenericEventTranslator
+	{
+	}
+
+	public class PlayerLogger
+	{
+	}
+}

@@ -1,0 +1,67 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Comfort.Common;
+using EFT;
+using EFT.InventoryLogic;
+using EFT.Interactive;
+using EFT.HealthSystem;
+using EFT.Animations;
+using EFT.MovingPlatforms;
+using EFT.UI;
+using EFT.Ballistics;
+using EFT.EnvironmentEffect;
+using EFT.Game.Spawning;
+using UnityEngine;
+
+namespace EFT
+{
+	public class MovementState
+	{
+		public void SetTilt(float tilt)
+		{
+		}
+
+		public void BlindFire(int dir)
+		{
+		}
+
+		public void SetStep(int dir)
+		{
+		}
+
+		public void Prone()
+		{
+		}
+
+		public void Move(Vector2 direction)
+		{
+		}
+
+		public void ChangePose(float delta)
+		{
+		}
+
+		public void ChangeSpeed(float delta)
+		{
+		}
+
+		public void Rotate(Vector2 delta, bool ignoreClamp)
+		{
+		}
+
+		public void Jump()
+		{
+		}
+
+		public void EnableSprint(bool enable, bool isToggle)
+		{
+		}
+
+		public void EnableBreath(bool enable)
+		{
+		}
+	}
+}

@@ -1,0 +1,87 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Comfort.Common;
+using EFT;
+using EFT.InventoryLogic;
+using EFT.Interactive;
+using EFT.HealthSystem;
+using EFT.Animations;
+using EFT.MovingPlatforms;
+using EFT.UI;
+using EFT.Ballistics;
+using EFT.EnvironmentEffect;
+using EFT.Game.Spawning;
+using UnityEngine;
+
+namespace EFT.Animations.NewRecoil
+{
+	public class NamespaceAnchor
+	{
+	}
+}
+
+namespace EFT.AssetsManager
+{
+	public class NamespaceAnchor
+	{
+	}
+}
+
+namespace EFT.CameraControl
+{
+	public class NamespaceAnchor
+	{
+	}
+}
+
+namespace EFT.Communications
+{
+	public class NamespaceAnchor
+	{
+	}
+}
+
+namespace EFT.Console.Core
+{
+	public class NamespaceAnchor
+	{
+	}
+}
+
+namespace EFT.InputSystem
+{
+	public class NamespaceAnchor
+	{
+	}
+}
+
+namespace EFT.Interactive.SwitchSubscribers
+{
+	public class NamespaceAnchor
+	{
+	}
+}
+
+namespace EFT.Quests
+{
+	public class NamespaceAnchor
+	{
+	}
+}
+
+namespace EFT.UI.Chat
+{
+	public class NamespaceAnchor
+	{
+	}
+}
+
+namespace EFT.Vehicle
+{
+	public class NamespaceAnchor
+	{
+	}
+}

@@ -1,0 +1,92 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Comfort.Common;
+using EFT;
+using EFT.InventoryLogic;
+using EFT.Interactive;
+using EFT.HealthSystem;
+using EFT.Animations;
+using EFT.MovingPlatforms;
+using EFT.UI;
+using EFT.Ballistics;
+using EFT.EnvironmentEffect;
+using EFT.Game.Spawning;
+using UnityEngine;
+
+namespace EFT
+{
+	public partial class Player
+	{
+		public class BetterValueBlender
+		{
+			public float Speed { get; set; }
+		}
+
+		public class Class737
+		{
+		}
+
+		[System.Flags]
+		public enum EAnimatorMask
+		{
+			Thirdperson = 1,
+			Arms = 2,
+			Procedural = 4,
+			FBBIK = 8,
+			IK = 16,
+		}
+
+		public enum EMouseSensitivityModifier
+		{
+		}
+
+		public enum EProcessStatus
+		{
+			Idle,
+			Locked,
+		}
+
+		public enum ESpeedLimit
+		{
+			Fall,
+		}
+
+		public class GClass1325
+		{
+			public static readonly Vector2 STAND_POSE_ROTATION_PITCH_RANGE;
+		}
+
+		public class GClass1370
+		{
+			public GClass1370(GClass2120 discardResult, GClass2079 grenade, Player player, bool lowThrow)
+			{
+			}
+		}
+
+		public class GClass1371<T>
+		{
+		}
+
+		public delegate void GDelegate28();
+
+		public enum LeanType
+		{
+			NormalLean,
+			SlowLean,
+		}
+
+		public class ValueBlender
+		{
+			public ValueBlender(float value)
+			{
+			}
+
+			public float Speed { get; set; }
+
+			public float Target { get; set; }
+		}
+	}
+}

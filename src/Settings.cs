@@ -1,0 +1,89 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Comfort.Common;
+using EFT;
+using EFT.InventoryLogic;
+using EFT.Interactive;
+using EFT.HealthSystem;
+using EFT.Animations;
+using EFT.MovingPlatforms;
+using EFT.UI;
+using EFT.Ballistics;
+using EFT.EnvironmentEffect;
+using EFT.Game.Spawning;
+using UnityEngine;
+
+public class GClass559
+{
+	public static GClass559 Config;
+
+	public bool UseSpiritPlayer;
+}
+
+public class GClass1103
+{
+	public GClass1103.GClass1154 Malfunction;
+
+	public InertiaSettings Inertia;
+
+	public float BaseCheckTime;
+
+	public class GClass1154
+	{
+		public float DurFeedWt;
+
+		public float DurMisfireWt;
+
+		public float DurJamWt;
+
+		public float DurSoftSlideWt;
+
+		public float DurHardSlideMinWt;
+
+		public float DurHardSlideMaxWt;
+
+		public float AmmoMisfireWt;
+
+		public float AmmoFeedWt;
+
+		public float AmmoJamWt;
+
+		public float OverheatFeedWt;
+
+		public float OverheatJamWt;
+
+		public float OverheatSoftSlideWt;
+
+		public float OverheatHardSlideMinWt;
+
+		public float OverheatHardSlideMaxWt;
+
+		public float OutToIdleSpeedMultForPistol;
+	}
+}
+
+public class InertiaSettings
+{
+	public float FallThreshold;
+}
+
+namespace EFT
+{
+	public class EFTHardSettings
+	{
+		public static EFTHardSettings Instance { get; set; }
+
+		public LayerMask MOVEMENT_MASK;
+
+		public LayerMask WEAPON_OCCLUSION_LAYERS;
+
+		public AnimationCurve PoseInertiaOverFallDistance;
+
+		public AnimationCurve SpeedLimitDuration;
+
+		public AnimationCurve SpeedLimitAfterFall;
+	}
+}
