@@ -1,11 +1,9 @@
-using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Comfort.Common;
 using EFT;
-using EFT.InventoryLogic;
 using EFT.Interactive;
 using EFT.HealthSystem;
 using EFT.Animations;
@@ -18,6 +16,13 @@ using UnityEngine;
 
 public class GClass1384
 {
+	public GClass1384(Player player)
+	{
+		this.player = player;
+	}
+
+	private readonly Player player;
+
 	public EPlayerState CurrentState { get; set; }
 
 	public void MakeMark(EPlayerState state)

@@ -1,16 +1,13 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Comfort.Common;
 using EFT;
-using EFT.InventoryLogic;
 using EFT.Interactive;
 using EFT.HealthSystem;
 using EFT.Animations;
 using EFT.MovingPlatforms;
-using EFT.UI;
 using EFT.Ballistics;
 using EFT.EnvironmentEffect;
 using EFT.Game.Spawning;
@@ -18,9 +15,19 @@ using UnityEngine;
 
 public class GClass1397
 {
+	public event Action<EPlayerState, EPlayerState> OnStateChanged;
+
+	public event Action<float> OnGrounded;
+
+	private Player player;
+
 	public static GClass1397 Create(Player player, Func<GInterface9> animatorGetter, Func<GInterface24> characterControllerGetter, LayerMask movementMask)
 	{
-		return default;
+		return new GClass1397
+		{
+			player = player,
+			CurrentState = new MovementState()
+		};
 	}
 
 	public void Dispose()

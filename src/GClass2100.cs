@@ -1,12 +1,10 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Comfort.Common;
 using EFT;
 using EFT.InventoryLogic;
-using EFT.Interactive;
 using EFT.HealthSystem;
 using EFT.Animations;
 using EFT.MovingPlatforms;
@@ -16,23 +14,29 @@ using EFT.EnvironmentEffect;
 using EFT.Game.Spawning;
 using UnityEngine;
 
-public class GClass2100
+public class GClass2100 : GClass2097
 {
-	public GClass2100(Profile profile, int idGeneratorId, bool examined)
+	public GClass2100(Profile profile, int idGeneratorId, bool examined) : base(profile.Id)
 	{
+		this.Profile = profile;
+		this.Inventory = profile.Inventory;
+		this.RootItem = profile.Inventory.Equipment;
+		this.QuestStashItem = profile.QuestStashItem;
+		this.QuestRaidItem = profile.QuestRaidItem;
+		this.Examined = examined;
 	}
 
-	public Profile Profile { get; set; }
+	public readonly bool Examined;
 
-	public InventoryClass Inventory { get; set; }
+	public Profile Profile { get; }
 
-	public string ID { get; set; }
+	public InventoryClass Inventory { get; }
 
-	public Item RootItem { get; set; }
+	public Item RootItem { get; }
 
-	public Item QuestStashItem { get; set; }
+	public Item QuestStashItem { get; }
 
-	public Item QuestRaidItem { get; set; }
+	public Item QuestRaidItem { get; }
 
 	public bool IsChangingWeapon { get; set; }
 
@@ -89,6 +93,11 @@ public class GClass2100
 
 	public void Execute(GClass2164 operation, Callback callback)
 	{
+	}
+
+	internal GClass2198 method_0(TogglableComponent togglable)
+	{
+		return this.ToggleItem(togglable);
 	}
 
 	protected virtual GClass2198 ToggleItem(TogglableComponent togglable)

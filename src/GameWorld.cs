@@ -1,12 +1,9 @@
-using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Linq;
 using System.Threading.Tasks;
 using Comfort.Common;
 using EFT;
 using EFT.InventoryLogic;
-using EFT.Interactive;
 using EFT.HealthSystem;
 using EFT.Animations;
 using EFT.MovingPlatforms;
@@ -20,6 +17,13 @@ namespace EFT
 {
 	public class GameWorld
 	{
+		public readonly List<Player> RegisteredPlayers = new List<Player>();
+
+		public void RegisterPlayer(Player player)
+		{
+			this.RegisteredPlayers.Add(player);
+		}
+
 		public GStruct269<ItemAddress> ToItemAddress(GClass1284 descriptor)
 		{
 			return default;
@@ -47,9 +51,19 @@ namespace EFT
 
 		public void UnregisterPlayer(Player player)
 		{
+			this.RegisteredPlayers.Remove(player);
 		}
 
 		public SpeakerManager SpeakerManager { get; set; }
+	}
+
+	public class LootItem
+	{
+	}
+
+	public class StationaryWeapon
+	{
+		public Item Item { get; set; }
 	}
 
 	public class LevelSettings

@@ -1,14 +1,10 @@
-using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading.Tasks;
 using Comfort.Common;
 using EFT;
-using EFT.InventoryLogic;
 using EFT.Interactive;
 using EFT.HealthSystem;
-using EFT.Animations;
 using EFT.MovingPlatforms;
 using EFT.UI;
 using EFT.Ballistics;
@@ -16,8 +12,24 @@ using EFT.EnvironmentEffect;
 using EFT.Game.Spawning;
 using UnityEngine;
 
-public class GClass1798
+public class GClass1798 : IHealthController
 {
+	public readonly Dictionary<EBodyPart, float> Health = new Dictionary<EBodyPart, float>();
+
+	public readonly Dictionary<EBodyPart, List<IEffect>> Effects = new Dictionary<EBodyPart, List<IEffect>>();
+
+	public bool IsAlive { get; set; } = true;
+
+	public float CarryingWeightRelativeModifier { get; set; } = 1f;
+
+	public float CarryingWeightAbsoluteModifier { get; set; }
+
+	public T FindActiveEffect<T>(EBodyPart bodyPart)
+	{
+		List<IEffect> effects;
+		return this.Effects.TryGetValue(bodyPart, out effects) ? effects.OfType<T>().FirstOrDefault<T>() : default(T);
+	}
+
 	public void DoWoundRelapse(float strength, EBodyPart bodyPart)
 	{
 	}

@@ -1,9 +1,6 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Linq;
 using System.Threading.Tasks;
-using Comfort.Common;
 using EFT;
 using EFT.InventoryLogic;
 using EFT.Interactive;
@@ -25,7 +22,10 @@ public class GAttribute10 : System.Attribute
 {
 	public GAttribute10(Type type)
 	{
+		this.Type = type;
 	}
+
+	public readonly Type Type;
 }
 
 public class GClass700<T>
@@ -64,10 +64,20 @@ public class GClass730
 	}
 }
 
+/// <summary>
+/// Disposables gathered to be disposed together, in the order they were added.
+/// </summary>
 public class GClass742
 {
+	public readonly List<IDisposable> Items = new List<IDisposable>();
+
 	public void Dispose()
 	{
+		foreach (IDisposable item in this.Items)
+		{
+			item.Dispose();
+		}
+		this.Items.Clear();
 	}
 }
 
@@ -75,7 +85,7 @@ public class GClass744<T>
 {
 	public static Dictionary<T, TValue> GetDictWith<TValue>()
 	{
-		return default;
+		return new Dictionary<T, TValue>();
 	}
 }
 
@@ -104,16 +114,16 @@ public static class MathExtensions
 {
 	public static bool Positive(this float value)
 	{
-		return default;
+		return value > 0f;
 	}
 
 	public static bool IsAnyComponentInfinity(this Vector2 v)
 	{
-		return default;
+		return float.IsInfinity(v.x) || float.IsInfinity(v.y);
 	}
 
 	public static bool IsAnyComponentNaN(this Vector2 v)
 	{
-		return default;
+		return float.IsNaN(v.x) || float.IsNaN(v.y);
 	}
 }

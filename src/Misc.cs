@@ -1,11 +1,9 @@
-using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Comfort.Common;
 using EFT;
-using EFT.InventoryLogic;
 using EFT.Interactive;
 using EFT.HealthSystem;
 using EFT.Animations;

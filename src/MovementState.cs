@@ -1,4 +1,3 @@
-using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -20,6 +19,8 @@ namespace EFT
 {
 	public class MovementState
 	{
+		public EPlayerState Name;
+
 		public void SetTilt(float tilt)
 		{
 		}

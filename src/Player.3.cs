@@ -408,13 +408,13 @@ namespace EFT
 			// GClass2180 operations are excluded and always go through the hands controller.
 			if (!(operation is GClass2180) && this.Slot_0 == to.Container)
 			{
-				this.callback_0 = @class.callback;
+				this._setInHandsCallback = @class.callback;
 				this.TryProceed(item, new Callback<GInterface93>(@class.method_0), false);
 				return;
 			}
 			if ((item.Parent != to || operation is GClass2180) && this.HandsController.CanExecute(operation))
 			{
-				this.callback_0 = @class.callback;
+				this._setInHandsCallback = @class.callback;
 				this.GClass2100_0.RaiseInOutProcessEvents(new GEventArgs17(this.HandsController.Item, CommandStatus.Begin));
 				this.HandsController.Execute(operation, new Callback(@class.method_1));
 				return;
@@ -646,25 +646,25 @@ namespace EFT
 		{
 			add
 			{
-				Action<EPhraseTrigger, int> action = this.action_11;
+				Action<EPhraseTrigger, int> action = this._onPhraseSaid;
 				Action<EPhraseTrigger, int> action2;
 				do
 				{
 					action2 = action;
 					Action<EPhraseTrigger, int> value2 = (Action<EPhraseTrigger, int>)Delegate.Combine(action2, value);
-					action = Interlocked.CompareExchange<Action<EPhraseTrigger, int>>(ref this.action_11, value2, action2);
+					action = Interlocked.CompareExchange<Action<EPhraseTrigger, int>>(ref this._onPhraseSaid, value2, action2);
 				}
 				while (action != action2);
 			}
 			remove
 			{
-				Action<EPhraseTrigger, int> action = this.action_11;
+				Action<EPhraseTrigger, int> action = this._onPhraseSaid;
 				Action<EPhraseTrigger, int> action2;
 				do
 				{
 					action2 = action;
 					Action<EPhraseTrigger, int> value2 = (Action<EPhraseTrigger, int>)Delegate.Remove(action2, value);
-					action = Interlocked.CompareExchange<Action<EPhraseTrigger, int>>(ref this.action_11, value2, action2);
+					action = Interlocked.CompareExchange<Action<EPhraseTrigger, int>>(ref this._onPhraseSaid, value2, action2);
 				}
 				while (action != action2);
 			}
@@ -730,11 +730,11 @@ namespace EFT
 		{
 			get
 			{
-				return this.genericEventTranslator_0;
+				return this._eventTranslator;
 			}
 			private set
 			{
-				this.genericEventTranslator_0 = value;
+				this._eventTranslator = value;
 			}
 		}
 
@@ -742,11 +742,11 @@ namespace EFT
 		{
 			get
 			{
-				return this.gclass1371_0;
+				return this._nightVisionObserver;
 			}
 			protected set
 			{
-				this.gclass1371_0 = value;
+				this._nightVisionObserver = value;
 			}
 		}
 
@@ -754,11 +754,11 @@ namespace EFT
 		{
 			get
 			{
-				return this.gclass1371_1;
+				return this._thermalVisionObserver;
 			}
 			protected set
 			{
-				this.gclass1371_1 = value;
+				this._thermalVisionObserver = value;
 			}
 		}
 
@@ -766,11 +766,11 @@ namespace EFT
 		{
 			get
 			{
-				return this.gclass1371_2;
+				return this._faceShieldObserver;
 			}
 			protected set
 			{
-				this.gclass1371_2 = value;
+				this._faceShieldObserver = value;
 			}
 		}
 
@@ -778,11 +778,11 @@ namespace EFT
 		{
 			get
 			{
-				return this.gclass1371_3;
+				return this._secondaryFaceShieldObserver;
 			}
 			protected set
 			{
-				this.gclass1371_3 = value;
+				this._secondaryFaceShieldObserver = value;
 			}
 		}
 
@@ -790,11 +790,11 @@ namespace EFT
 		{
 			get
 			{
-				return this.string_0;
+				return this._locationId;
 			}
 			set
 			{
-				this.string_0 = value;
+				this._locationId = value;
 			}
 		}
 
@@ -802,11 +802,11 @@ namespace EFT
 		{
 			get
 			{
-				return this.ispawnPoint_0;
+				return this._spawnPoint;
 			}
 			set
 			{
-				this.ispawnPoint_0 = value;
+				this._spawnPoint = value;
 			}
 		}
 
@@ -826,11 +826,11 @@ namespace EFT
 		{
 			get
 			{
-				return this.interactableObject_0;
+				return this._interactableObject;
 			}
 			private set
 			{
-				this.interactableObject_0 = value;
+				this._interactableObject = value;
 			}
 		}
 
@@ -850,11 +850,11 @@ namespace EFT
 		{
 			get
 			{
-				return this.player_0;
+				return this._lookTargetPlayer;
 			}
 			private set
 			{
-				this.player_0 = value;
+				this._lookTargetPlayer = value;
 			}
 		}
 
@@ -862,11 +862,11 @@ namespace EFT
 		{
 			get
 			{
-				return this.placeItemTrigger_0;
+				return this._placeItemTrigger;
 			}
 			set
 			{
-				this.placeItemTrigger_0 = value;
+				this._placeItemTrigger = value;
 			}
 		}
 
@@ -874,11 +874,11 @@ namespace EFT
 		{
 			get
 			{
-				return this.exfiltrationPoint_0;
+				return this._exfiltrationPoint;
 			}
 			private set
 			{
-				this.exfiltrationPoint_0 = value;
+				this._exfiltrationPoint = value;
 			}
 		}
 

@@ -183,18 +183,18 @@ namespace EFT
 
 		private void method_82()
 		{
-			this.playerToGrassConnector_0 = base.gameObject.AddComponent<PlayerToGrassConnector>();
-			this.playerToGrassConnector_0.Init(this);
+			this._grassConnector = base.gameObject.AddComponent<PlayerToGrassConnector>();
+			this._grassConnector.Init(this);
 		}
 
 		private void method_83()
 		{
-			if (this.playerToGrassConnector_0 == null)
+			if (this._grassConnector == null)
 			{
 				return;
 			}
-			this.playerToGrassConnector_0.Remove(this);
-			UnityEngine.Object.Destroy(this.playerToGrassConnector_0);
+			this._grassConnector.Remove(this);
+			UnityEngine.Object.Destroy(this._grassConnector);
 		}
 
 		[Obsolete("Use Player.Transform instead!", true)]
@@ -211,7 +211,7 @@ namespace EFT
 			// After moving, the flying state and timer are reset and the environment is
 			// re-evaluated so the new position does not read as a fall.
 			this.Transform.position = position;
-			this.method_14();
+			this.ResetHeightInterpolation();
 			this.float_5 = 0f;
 			this.MovementContext.ResetFlying();
 			if (EnvironmentManager.Instance)

@@ -1,12 +1,9 @@
-using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Comfort.Common;
-using EFT;
 using EFT.InventoryLogic;
-using EFT.Interactive;
 using EFT.HealthSystem;
 using EFT.Animations;
 using EFT.MovingPlatforms;
@@ -44,7 +41,7 @@ namespace EFT
 
 		public class Class840
 		{
-			public static readonly Player.Class840 class840_0;
+			public static readonly Player.Class840 class840_0 = new Player.Class840();
 
 			public void method_18()
 			{

@@ -1,15 +1,10 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Linq;
 using System.Threading.Tasks;
 using Comfort.Common;
-using EFT;
 using EFT.InventoryLogic;
-using EFT.Interactive;
 using EFT.HealthSystem;
 using EFT.Animations;
-using EFT.MovingPlatforms;
 using EFT.UI;
 using EFT.Ballistics;
 using EFT.EnvironmentEffect;
@@ -20,6 +15,14 @@ namespace EFT
 {
 	public partial class Player
 	{
+		public void method_49()
+		{
+		}
+
+		public void SetFirstAvailableItem(Callback<GInterface93> callback)
+		{
+		}
+
 		public class AIFirearmController : Player.FirearmController
 		{
 		}

@@ -1,12 +1,9 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Linq;
 using System.Threading.Tasks;
 using Comfort.Common;
 using EFT;
 using EFT.InventoryLogic;
-using EFT.Interactive;
 using EFT.HealthSystem;
 using EFT.Animations;
 using EFT.MovingPlatforms;
@@ -29,15 +26,31 @@ namespace EFT
 {
 	public class Profile
 	{
-		public string Id { get; set; }
+		public Profile(string id, string nickname, InventoryClass inventory)
+		{
+			this.Id = id;
+			this.Info = new ProfileInfo
+			{
+				Nickname = nickname
+			};
+			this.Inventory = inventory;
+		}
 
-		public ProfileInfo Info { get; set; }
+		public string Id { get; }
 
-		public SkillsClass Skills { get; set; }
+		public ProfileInfo Info { get; }
 
-		public object Notes { get; set; }
+		public InventoryClass Inventory { get; }
 
-		public Dictionary<string, int> CheckedMagazines { get; set; }
+		public Item QuestStashItem { get; set; }
+
+		public Item QuestRaidItem { get; set; }
+
+		public SkillsClass Skills { get; } = new SkillsClass();
+
+		public List<string> Notes { get; } = new List<string>();
+
+		public Dictionary<string, int> CheckedMagazines { get; } = new Dictionary<string, int>();
 	}
 
 	public class ProfileInfo

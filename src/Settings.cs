@@ -1,4 +1,3 @@
-using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -25,9 +24,9 @@ public class GClass559
 
 public class GClass1103
 {
-	public GClass1103.GClass1154 Malfunction;
+	public GClass1103.GClass1154 Malfunction = new GClass1103.GClass1154();
 
-	public InertiaSettings Inertia;
+	public InertiaSettings Inertia = new InertiaSettings();
 
 	public float BaseCheckTime;
 

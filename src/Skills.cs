@@ -1,4 +1,3 @@
-using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -6,7 +5,6 @@ using System.Threading.Tasks;
 using Comfort.Common;
 using EFT;
 using EFT.InventoryLogic;
-using EFT.Interactive;
 using EFT.HealthSystem;
 using EFT.Animations;
 using EFT.MovingPlatforms;
@@ -39,29 +37,29 @@ public class SkillsClass
 
 	public float MagDrillsInventoryCheckSpeed { get; set; }
 
-	public SkillAction ProneAction;
+	public SkillAction ProneAction = new SkillAction();
 
-	public SkillAction EnduranceAction;
+	public SkillAction EnduranceAction = new SkillAction();
 
-	public SkillAction StaminaAction;
+	public SkillAction StaminaAction = new SkillAction();
 
-	public SkillAction LowHPDuration;
+	public SkillAction LowHPDuration = new SkillAction();
 
-	public SkillAction StimulatorNegativeBuff;
+	public SkillAction StimulatorNegativeBuff = new SkillAction();
 
-	public SkillAction OnlineAction;
+	public SkillAction OnlineAction = new SkillAction();
 
-	public SkillAction Dehydration;
+	public SkillAction Dehydration = new SkillAction();
 
-	public SkillAction Exhaustion;
+	public SkillAction Exhaustion = new SkillAction();
 
-	public SkillAction SearchAction;
+	public SkillAction SearchAction = new SkillAction();
 
-	public SkillAction MagazineCheckAction;
+	public SkillAction MagazineCheckAction = new SkillAction();
 
-	public SkillAction UniqueLoot;
+	public SkillAction UniqueLoot = new SkillAction();
 
-	public SkillTimer FastAimTimer;
+	public SkillTimer FastAimTimer = new SkillTimer();
 
 	public SkillsClass.GClass1468 GetWeaponInfo(Weapon weapon)
 	{
@@ -96,14 +94,23 @@ public class MasteringGroup
 	public string[] Templates { get; set; }
 }
 
+/// <summary>
+/// A skill action: progress is granted on completion, and Begin marks one as started.
+/// </summary>
 public class SkillAction
 {
+	public float Progress;
+
+	public int Started;
+
 	public void Begin()
 	{
+		this.Started++;
 	}
 
 	public void Complete(float value)
 	{
+		this.Progress += value;
 	}
 }
 

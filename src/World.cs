@@ -1,7 +1,5 @@
-using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Linq;
 using System.Threading.Tasks;
 using Comfort.Common;
 using EFT;
@@ -38,17 +36,8 @@ namespace EFT.Interactive
 	{
 	}
 
-	public class LootItem
-	{
-	}
-
 	public class PlaceItemTrigger
 	{
-	}
-
-	public class StationaryWeapon
-	{
-		public Item Item { get; set; }
 	}
 
 	public class WorldInteractiveObject

@@ -1,12 +1,9 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading.Tasks;
 using Comfort.Common;
 using EFT;
 using EFT.InventoryLogic;
-using EFT.Interactive;
 using EFT.HealthSystem;
 using EFT.Animations;
 using EFT.MovingPlatforms;
@@ -20,7 +17,7 @@ public class GClass1855
 {
 	public static IItemOwner GetOwner(ItemAddress address)
 	{
-		return default;
+		return address.GetOwnerOrNull();
 	}
 }
 
@@ -34,24 +31,59 @@ public class GClass2088
 
 public class GClass2094
 {
+	private static readonly System.Random random = new System.Random();
+
+	/// <summary>
+	/// True when the parent holds the item, directly or through the items it holds.
+	/// </summary>
 	public static bool IsChildOf(Item item, Equipment parent)
 	{
-		return default;
+		for (Item current = item; current != null && current.Parent != null && current.Parent.Container != null; current = current.Parent.Container.ParentItem)
+		{
+			if (current.Parent.Container.ParentItem == parent)
+			{
+				return true;
+			}
+		}
+		return false;
 	}
 
 	public static int GetRandomAnimationVariant(Item item)
 	{
-		return default;
+		return GClass2094.random.Next(item.AnimationVariantsNumber);
 	}
 
+	/// <summary>
+	/// The item's own components, then those of every item in its slots, depth first.
+	/// </summary>
 	public static IEnumerable<T> GetItemComponentsInChildren<T>(Item item, bool onlyMerged)
 	{
-		return default;
+		IEnumerable<T> components = item.Components.OfType<T>();
+		CompoundItem compound = item as CompoundItem;
+		if (compound == null)
+		{
+			return components;
+		}
+		return components.Concat(compound.Slots.SelectMany((Slot slot) => slot.Items).SelectMany((Item child) => GClass2094.GetItemComponentsInChildren<T>(child, onlyMerged)));
 	}
 }
 
-public class GClass2097
+public class GClass2097 : IItemOwner
 {
+	public GClass2097(string id)
+	{
+		this.ID = id;
+	}
+
+	public string ID { get; }
+
+	public event Action<GClass2026, float, bool> OnCheckMagazine;
+
+	public void RaiseInventoryCheckMagazine(GClass2026 magazine, float speed, bool status)
+	{
+		this.OnCheckMagazine?.Invoke(magazine, speed, status);
+	}
+
 	public bool CheckTransferOwners(Item item, ItemAddress to, out GClass2458 error)
 	{
 		error = null;
@@ -59,24 +91,21 @@ public class GClass2097
 	}
 }
 
+/// <summary>
+/// The address of an item held directly by an inventory controller, such as its root item.
+/// </summary>
 public class GClass2104 : ItemAddress
 {
-	public GClass2104(GClass2100 controller)
+	public GClass2104(GClass2100 controller) : base(null)
 	{
-	}
-}
-
-public class GClass2112
-{
-	public static bool CanFold(Item item, out FoldableComponent foldable)
-	{
-		foldable = null;
-		return default;
+		this.Controller = controller;
 	}
 
-	public static GStruct268<GClass2120> Discard(Item item, GClass2100 controller, bool simulate, bool ignoreRestrictions)
+	public readonly GClass2100 Controller;
+
+	public override IItemOwner GetOwnerOrNull()
 	{
-		return default;
+		return this.Controller;
 	}
 }
 
@@ -96,17 +125,27 @@ public interface Interface8
 
 public class InventoryClass
 {
-	public Equipment Equipment { get; set; }
+	public InventoryClass(Equipment equipment, Item stash)
+	{
+		this.Equipment = equipment;
+		this.Stash = stash;
+	}
 
-	public FastAccess FastAccess { get; set; }
+	public Equipment Equipment { get; }
 
-	public Item Stash { get; set; }
+	public FastAccess FastAccess { get; } = new FastAccess();
+
+	public Item Stash { get; }
 }
 
 public class FastAccess
 {
+	public readonly Dictionary<EBoundItem, Item> BoundItems = new Dictionary<EBoundItem, Item>();
+
 	public Item GetBoundItem(EBoundItem slot)
 	{
-		return default;
+		Item item;
+		this.BoundItems.TryGetValue(slot, out item);
+		return item;
 	}
 }

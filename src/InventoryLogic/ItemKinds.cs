@@ -1,4 +1,3 @@
-using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -6,7 +5,6 @@ using System.Threading.Tasks;
 using Comfort.Common;
 using EFT;
 using EFT.InventoryLogic;
-using EFT.Interactive;
 using EFT.HealthSystem;
 using EFT.Animations;
 using EFT.MovingPlatforms;
@@ -18,24 +16,42 @@ using UnityEngine;
 
 public class GClass1989 : Item
 {
+	public GClass1989(string id) : base(id)
+	{
+	}
 }
 
 public class GClass2036 : Item
 {
+	public GClass2036(string id) : base(id)
+	{
+	}
 }
 
 public class GClass2059 : Item
 {
+	public GClass2059(string id) : base(id)
+	{
+	}
 }
 
 public class GClass2067 : Item
 {
+	public GClass2067(string id) : base(id)
+	{
+	}
 }
 
 public class GClass2074 : Item
 {
+	public GClass2074(string id) : base(id)
+	{
+	}
 }
 
 public class GClass2079 : Item
 {
+	public GClass2079(string id) : base(id)
+	{
+	}
 }

@@ -1,12 +1,9 @@
-using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Linq;
 using System.Threading.Tasks;
 using Comfort.Common;
 using EFT;
 using EFT.InventoryLogic;
-using EFT.Interactive;
 using EFT.HealthSystem;
 using EFT.Animations;
 using EFT.MovingPlatforms;
@@ -18,6 +15,10 @@ using UnityEngine;
 
 public class BulletClass : Item
 {
+	public BulletClass(string id) : base(id)
+	{
+	}
+
 	public float MalfMisfireChance { get; set; }
 
 	public float MalfFeedChance { get; set; }
@@ -39,6 +40,10 @@ public class GClass2007
 
 public class GClass2026 : Item
 {
+	public GClass2026(string id) : base(id)
+	{
+	}
+
 	public int Count { get; set; }
 
 	public int MaxCount { get; set; }
@@ -63,8 +68,12 @@ namespace EFT.InventoryLogic
 		public float AimSensitivity { get; set; }
 	}
 
-	public class Weapon : Item
+	public class Weapon : CompoundItem
 	{
+		public Weapon(string id, params string[] slotIds) : base(id, slotIds)
+		{
+		}
+
 		public bool AllowFeed { get; set; }
 
 		public bool AllowMisfire { get; set; }

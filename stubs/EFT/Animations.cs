@@ -1,19 +1,5 @@
-using System;
-using System.Collections;
+// Stand-in for the game's engine-side animation: the firearms animator and the procedural weapon animation.
 using System.Collections.Generic;
-using System.Linq;
-using System.Threading.Tasks;
-using Comfort.Common;
-using EFT;
-using EFT.InventoryLogic;
-using EFT.Interactive;
-using EFT.HealthSystem;
-using EFT.Animations;
-using EFT.MovingPlatforms;
-using EFT.UI;
-using EFT.Ballistics;
-using EFT.EnvironmentEffect;
-using EFT.Game.Spawning;
 using UnityEngine;
 
 namespace EFT
@@ -43,8 +29,11 @@ namespace EFT.Animations
 
 	public class ProceduralWeaponAnimation
 	{
+		public Vector3 HeadRotation;
+
 		public void SetHeadRotation(Vector3 headRotation)
 		{
+			this.HeadRotation = headRotation;
 		}
 
 		public int Pose { get; set; }

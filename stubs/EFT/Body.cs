@@ -1,42 +1,11 @@
-using System;
-using System.Collections;
+// Stand-in for the game's engine-side body pieces: bones, body, animator wrappers, spirit, IK targets and renderers.
 using System.Collections.Generic;
-using System.Linq;
-using System.Threading.Tasks;
-using Comfort.Common;
-using EFT;
-using EFT.InventoryLogic;
-using EFT.Interactive;
-using EFT.HealthSystem;
-using EFT.Animations;
-using EFT.MovingPlatforms;
-using EFT.UI;
-using EFT.Ballistics;
-using EFT.EnvironmentEffect;
-using EFT.Game.Spawning;
 using UnityEngine;
-
-public class GClass1392
-{
-	public void SetAiming(bool isAiming)
-	{
-	}
-
-	public GameObject[] MuzzleTransforms()
-	{
-		return default;
-	}
-}
 
 namespace EFT
 {
 	public class BeaconPlacer
 	{
-	}
-
-	public class BifacialTransform
-	{
-		public Transform Original { get; set; }
 	}
 
 	public class CompassArrow
@@ -64,11 +33,26 @@ namespace EFT
 
 	public class PlayerBones
 	{
-		public Transform BodyTransform;
+		public Transform BodyTransform = new Transform();
 
-		public Transform AnimatedTransform;
+		public Transform AnimatedTransform = new Transform();
 
-		public HashSet<Collider> BodyPartCollidersHashSet;
+		public HashSet<Collider> BodyPartCollidersHashSet = new HashSet<Collider>();
+	}
+
+	/// <summary>
+	/// Stand-in for an engine animator behind the game's animator interface: it holds its controller.
+	/// </summary>
+	public class AnimatorWrapper : GInterface9
+	{
+		public RuntimeAnimatorController runtimeAnimatorController { get; set; }
+	}
+
+	/// <summary>
+	/// Stand-in for the engine's character controller behind the game's interface.
+	/// </summary>
+	public class CharacterControllerWrapper : GInterface24
+	{
 	}
 
 	public class PlayerOverlapManager
@@ -79,13 +63,13 @@ namespace EFT
 	{
 		public bool IsActive { get; set; }
 
-		public GInterface9 BodyAnimatorWrapper { get; set; }
+		public GInterface9 BodyAnimatorWrapper { get; } = new AnimatorWrapper();
 
-		public GInterface9 ArmsAnimator { get; set; }
+		public GInterface9 ArmsAnimator { get; } = new AnimatorWrapper();
 
-		public GInterface24 CharacterController { get; set; }
+		public GInterface24 CharacterController { get; } = new CharacterControllerWrapper();
 
-		public TriggerColliderSearcher TriggerColliderSearcher { get; set; }
+		public TriggerColliderSearcher TriggerColliderSearcher { get; } = new TriggerColliderSearcher();
 	}
 
 	public class PreviewMaterialSetter
@@ -100,12 +84,6 @@ namespace EFT
 	{
 	}
 
-	public class WeaponPrefab
-	{
-		public void InitHotObjects(Weapon weapon)
-		{
-		}
-	}
 }
 
 namespace EFT.Ballistics
