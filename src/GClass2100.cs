@@ -42,9 +42,29 @@ public class GClass2100 : GClass2097
 
 	protected ushort ushort_0;
 
+	/// <summary>
+	/// Runs the operation, or fails with its error; the task ends with the result the callback gets.
+	/// </summary>
 	public virtual Task<IResult> TryRunNetworkTransaction(GStruct267 operationResult, Callback callback = null)
 	{
-		return default;
+		TaskCompletionSource<IResult> source = new TaskCompletionSource<IResult>();
+		Callback done = delegate(IResult result)
+		{
+			if (callback != null)
+			{
+				callback(result);
+			}
+			source.TrySetResult(result);
+		};
+		if (operationResult.Failed)
+		{
+			done.Fail(operationResult.Error.ToString());
+		}
+		else
+		{
+			this.Execute(operationResult.Value, done);
+		}
+		return source.Task;
 	}
 
 	public virtual Item ItemInHands { get; protected set; }
@@ -57,10 +77,12 @@ public class GClass2100 : GClass2097
 
 	protected virtual void OutProcess(GClass2097 executor, Item item, ItemAddress from, ItemAddress to, GInterface235 operation, Callback callback)
 	{
+		callback.Succeed();
 	}
 
 	protected virtual void InProcess(GClass2097 executor, Item item, ItemAddress to, bool succeed, GInterface235 operation, Callback callback)
 	{
+		callback.Succeed();
 	}
 
 	public virtual void InventoryCheckMagazine(GClass2026 magazine, bool notify)
@@ -91,8 +113,50 @@ public class GClass2100 : GClass2097
 	{
 	}
 
+	/// <summary>
+	/// An operation on an item first lets the item out of where it is (OutProcess), then does its work,
+	/// then lets a moved item in at its destination (InProcess); the callback gets the first failure.
+	/// </summary>
 	public void Execute(GClass2164 operation, Callback callback)
 	{
+		if (callback == null)
+		{
+			callback = delegate(IResult result)
+			{
+			};
+		}
+		Item item = operation.Item;
+		if (item == null)
+		{
+			GClass2458 error = operation.Run();
+			if (error != null)
+			{
+				callback.Fail(error.ToString());
+				return;
+			}
+			callback.Succeed();
+			return;
+		}
+		this.OutProcess(this, item, item.Parent, operation.To, operation, delegate(IResult outResult)
+		{
+			if (outResult.Failed)
+			{
+				callback(outResult);
+				return;
+			}
+			GClass2458 error = operation.Run();
+			if (error != null)
+			{
+				callback.Fail(error.ToString());
+				return;
+			}
+			if (operation.To == null)
+			{
+				callback.Succeed();
+				return;
+			}
+			this.InProcess(this, item, operation.To, true, operation, callback);
+		});
 	}
 
 	internal GClass2198 method_0(TogglableComponent togglable)

@@ -54,6 +54,25 @@ public class GClass2164 : GInterface235
 	public readonly ushort Id;
 
 	public readonly GClass2100 Controller;
+
+	/// <summary>
+	/// The item the operation acts on, if any, and where it goes, if it moves.
+	/// </summary>
+	public Item Item;
+
+	public ItemAddress To;
+
+	/// <summary>
+	/// Does the operation's work: an item with a destination is put there. Returns the error, if any.
+	/// </summary>
+	public virtual GClass2458 Run()
+	{
+		if (this.Item != null && this.To != null)
+		{
+			((Slot)this.To.Container).Add(this.Item);
+		}
+		return null;
+	}
 }
 
 public class GClass2198 : GClass2164
@@ -89,10 +108,6 @@ public class GClass2166 : GClass2164
 		this.Item = item;
 		this.To = to;
 	}
-
-	public readonly Item Item;
-
-	public readonly ItemAddress To;
 }
 
 public class GClass2168 : GClass2164
@@ -116,8 +131,6 @@ public class GClass2169 : GClass2164
 		this.Index = index;
 	}
 
-	public readonly Item Item;
-
 	public readonly int Index;
 }
 
@@ -134,8 +147,6 @@ public class GClass2170 : GClass2164
 	public readonly bool CheckStatus;
 
 	public readonly int SkillLevel;
-
-	public readonly Item Item;
 
 	public readonly Profile Profile;
 }
@@ -226,8 +237,6 @@ public class GClass2177 : GClass2164
 	}
 
 	public readonly string ProfileId;
-
-	public readonly Item Item;
 }
 
 public class GClass2178 : GClass2164
@@ -239,8 +248,6 @@ public class GClass2178 : GClass2164
 	}
 
 	public readonly string ProfileId;
-
-	public readonly Item Item;
 }
 
 public class GClass2179 : GClass2164
@@ -252,8 +259,6 @@ public class GClass2179 : GClass2164
 	}
 
 	public readonly Profile Profile;
-
-	public readonly Item Item;
 }
 
 public class GClass2180 : GClass2164
@@ -310,8 +315,6 @@ public class GClass2186 : GClass2164
 		this.Item1 = item1;
 	}
 
-	public readonly Item Item;
-
 	public readonly Item Item1;
 }
 
@@ -338,10 +341,6 @@ public class GClass2188 : GClass2164
 		this.Item = item;
 		this.To = to;
 	}
-
-	public readonly Item Item;
-
-	public readonly ItemAddress To;
 }
 
 public class GClass2189 : GClass2164
@@ -350,8 +349,6 @@ public class GClass2189 : GClass2164
 	{
 		this.Item = item;
 	}
-
-	public readonly Item Item;
 }
 
 public class GClass2191 : GClass2164
@@ -365,8 +362,6 @@ public class GClass2191 : GClass2164
 		this.Player = player;
 		this.SetupTime = setupTime;
 	}
-
-	public readonly Item Item;
 
 	public readonly string Zone;
 
@@ -399,10 +394,6 @@ public class GClass2193 : GClass2164
 		this.TargetController = targetController;
 	}
 
-	public readonly Item Item;
-
-	public readonly ItemAddress To;
-
 	public readonly int Count;
 
 	public readonly GClass2100 TargetController;
@@ -427,10 +418,6 @@ public class GClass2195 : GClass2164
 		this.Item1 = item1;
 		this.To1 = to1;
 	}
-
-	public readonly Item Item;
-
-	public readonly ItemAddress To;
 
 	public readonly Item Item1;
 
@@ -459,8 +446,6 @@ public class GClass2197 : GClass2164
 	{
 		this.Item = item;
 	}
-
-	public readonly Item Item;
 }
 
 public class GClass2199 : GClass2164
@@ -471,8 +456,6 @@ public class GClass2199 : GClass2164
 		this.Item1 = item1;
 		this.Count = count;
 	}
-
-	public readonly Item Item;
 
 	public readonly Item Item1;
 
@@ -487,8 +470,6 @@ public class GClass2200 : GClass2164
 		this.Index = index;
 		this.Simulate = simulate;
 	}
-
-	public readonly Item Item;
 
 	public readonly int Index;
 
