@@ -1,16 +1,6 @@
 using System;
-using System.Collections.Generic;
-using System.Linq;
-using System.Threading.Tasks;
-using Comfort.Common;
 using EFT;
-using EFT.Interactive;
-using EFT.HealthSystem;
-using EFT.Animations;
 using EFT.MovingPlatforms;
-using EFT.Ballistics;
-using EFT.EnvironmentEffect;
-using EFT.Game.Spawning;
 using UnityEngine;
 
 public class GClass1397

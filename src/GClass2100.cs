@@ -1,17 +1,8 @@
 using System;
-using System.Collections.Generic;
-using System.Linq;
 using System.Threading.Tasks;
 using Comfort.Common;
 using EFT;
 using EFT.InventoryLogic;
-using EFT.HealthSystem;
-using EFT.Animations;
-using EFT.MovingPlatforms;
-using EFT.UI;
-using EFT.Ballistics;
-using EFT.EnvironmentEffect;
-using EFT.Game.Spawning;
 using UnityEngine;
 
 public class GClass2100 : GClass2097
@@ -194,19 +185,26 @@ public class GClass2100 : GClass2097
 
 	public bool IsAtReachablePlace(Item item)
 	{
-		return default;
+		return GClass2094.IsChildOf(item, this.Inventory.Equipment);
 	}
+
+	public event Action<GEventArgs17> OnInOutProcess;
 
 	public void RaiseInOutProcessEvents(GEventArgs17 args)
 	{
+		if (this.OnInOutProcess != null)
+		{
+			this.OnInOutProcess(args);
+		}
 	}
 
 	public void ExecuteShotOperation(FaceShieldComponent armor)
 	{
+		this.Execute(new GClass2192(this.ushort_0++, this, armor), null);
 	}
 
 	public bool CanThrow(Item item)
 	{
-		return default;
+		return !this.Locked && GClass2094.IsChildOf(item, this.Inventory.Equipment);
 	}
 }

@@ -1,16 +1,5 @@
-using System.Collections;
 using System.Collections.Generic;
-using System.Threading.Tasks;
-using Comfort.Common;
-using EFT;
 using EFT.InventoryLogic;
-using EFT.HealthSystem;
-using EFT.Animations;
-using EFT.MovingPlatforms;
-using EFT.UI;
-using EFT.Ballistics;
-using EFT.EnvironmentEffect;
-using EFT.Game.Spawning;
 using UnityEngine;
 
 namespace EFT
@@ -73,8 +62,11 @@ namespace EFT
 
 	public class SpeakerManager
 	{
+		public readonly List<Player> Group = new List<Player>();
+
 		public void RemoveFromGroup(Player player)
 		{
+			this.Group.Remove(player);
 		}
 	}
 }

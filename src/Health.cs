@@ -1,16 +1,7 @@
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using Comfort.Common;
 using EFT;
-using EFT.Interactive;
 using EFT.HealthSystem;
-using EFT.MovingPlatforms;
-using EFT.UI;
-using EFT.Ballistics;
-using EFT.EnvironmentEffect;
-using EFT.Game.Spawning;
-using UnityEngine;
 
 public class GClass1798 : IHealthController
 {

@@ -1,16 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using EFT;
-using EFT.InventoryLogic;
-using EFT.Interactive;
-using EFT.HealthSystem;
-using EFT.Animations;
-using EFT.MovingPlatforms;
-using EFT.UI;
-using EFT.Ballistics;
-using EFT.EnvironmentEffect;
-using EFT.Game.Spawning;
 using UnityEngine;
 
 public class BindableState<T>

@@ -1,14 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using EFT;
 using EFT.InventoryLogic;
-using EFT.HealthSystem;
 using EFT.Animations;
-using EFT.UI;
-using EFT.Ballistics;
-using EFT.EnvironmentEffect;
-using EFT.Game.Spawning;
 using UnityEngine;
 
 namespace EFT

@@ -1,14 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Threading.Tasks;
 using Comfort.Common;
 using EFT.InventoryLogic;
-using EFT.HealthSystem;
 using EFT.Animations;
-using EFT.UI;
-using EFT.Ballistics;
-using EFT.EnvironmentEffect;
-using EFT.Game.Spawning;
 using UnityEngine;
 
 namespace EFT
@@ -41,7 +35,7 @@ namespace EFT
 
 			public virtual string LoggerDistinctId { get; protected set; }
 
-			public Item Item { get; set; }
+			public Item Item { get; protected set; }
 
 			public object CurrentHandsOperation { get; set; }
 
@@ -96,11 +90,13 @@ namespace EFT
 		{
 		}
 
-		public class EmptyHandsController
+		public class EmptyHandsController : Player.AbstractHandsController
 		{
-			public static T smethod_5<T>(Player player)
+			public static T smethod_5<T>(Player player) where T : Player.EmptyHandsController
 			{
-				return default;
+				T controller = player.gameObject.AddComponent<T>();
+				controller._player = player;
+				return controller;
 			}
 		}
 
@@ -121,9 +117,13 @@ namespace EFT
 				return default;
 			}
 
-			public static T smethod_0<T>(Player player, Item item)
+			public static T smethod_0<T>(Player player, Item item) where T : Player.ItemHandsController
 			{
-				return default;
+				T controller = player.gameObject.AddComponent<T>();
+				controller._player = player;
+				controller.Item = item;
+				controller._controllerObject = new GameObject();
+				return controller;
 			}
 
 			public delegate object OperationFactoryDelegate();

@@ -1,17 +1,5 @@
-using System.Collections;
-using System.Collections.Generic;
-using System.Linq;
-using System.Threading.Tasks;
 using Comfort.Common;
 using EFT.InventoryLogic;
-using EFT.HealthSystem;
-using EFT.Animations;
-using EFT.MovingPlatforms;
-using EFT.UI;
-using EFT.Ballistics;
-using EFT.EnvironmentEffect;
-using EFT.Game.Spawning;
-using UnityEngine;
 
 namespace EFT
 {
@@ -19,9 +7,16 @@ namespace EFT
 	{
 		protected internal partial class PlayerInventoryController
 		{
+			/// <summary>
+			/// The moved item when it is the one in hands; otherwise null.
+			/// </summary>
 			public Item method_31(Item item, ItemAddress to)
 			{
-				return default;
+				if (item != this.ItemInHands)
+				{
+					return null;
+				}
+				return item;
 			}
 
 			public class Class723

@@ -1,4 +1,3 @@
-
 namespace EFT
 {
 	public partial class Player

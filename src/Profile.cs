@@ -1,24 +1,16 @@
 using System;
 using System.Collections.Generic;
-using System.Threading.Tasks;
-using Comfort.Common;
-using EFT;
 using EFT.InventoryLogic;
-using EFT.HealthSystem;
-using EFT.Animations;
-using EFT.MovingPlatforms;
-using EFT.UI;
-using EFT.Ballistics;
-using EFT.EnvironmentEffect;
-using EFT.Game.Spawning;
-using UnityEngine;
 
 public class StatisticsManager
 {
+	public readonly List<Item> GrabbedLoot = new List<Item>();
+
 	public TimeSpan CurrentSessionLength { get; set; }
 
 	public void OnGrabLoot(Item item)
 	{
+		this.GrabbedLoot.Add(item);
 	}
 }
 

@@ -1,20 +1,7 @@
-using System.Collections;
-using System.Collections.Generic;
-using System.Linq;
-using System.Threading.Tasks;
-using Comfort.Common;
+/// <summary>
 using EFT;
 using EFT.InventoryLogic;
-using EFT.HealthSystem;
-using EFT.Animations;
-using EFT.MovingPlatforms;
-using EFT.UI;
-using EFT.Ballistics;
-using EFT.EnvironmentEffect;
-using EFT.Game.Spawning;
-using UnityEngine;
 
-/// <summary>
 /// A component of an item: it joins the item's components when made.
 /// </summary>
 public class GClass2093
@@ -42,6 +29,8 @@ namespace EFT.InventoryLogic
 		public FaceShieldComponent(Item item) : base(item)
 		{
 		}
+
+		public int Hits;
 	}
 
 	public class FoldableComponent : GClass2093

@@ -1,17 +1,6 @@
-using System.Collections;
+using System.Linq;
 using System.Collections.Generic;
-using System.Threading.Tasks;
-using Comfort.Common;
-using EFT;
 using EFT.InventoryLogic;
-using EFT.HealthSystem;
-using EFT.Animations;
-using EFT.MovingPlatforms;
-using EFT.UI;
-using EFT.Ballistics;
-using EFT.EnvironmentEffect;
-using EFT.Game.Spawning;
-using UnityEngine;
 
 public class BulletClass : Item
 {
@@ -36,19 +25,6 @@ public class GClass2007
 	{
 		Holo,
 	}
-}
-
-public class GClass2026 : Item
-{
-	public GClass2026(string id) : base(id)
-	{
-	}
-
-	public int Count { get; set; }
-
-	public int MaxCount { get; set; }
-
-	public float CheckTimeModifier { get; set; }
 }
 
 namespace EFT.InventoryLogic
@@ -112,7 +88,7 @@ namespace EFT.InventoryLogic
 
 		public GClass2026 GetCurrentMagazine()
 		{
-			return default;
+			return this.Slots.Select((Slot slot) => slot.ContainedItem).OfType<GClass2026>().FirstOrDefault<GClass2026>();
 		}
 
 		public enum EMalfunctionSource

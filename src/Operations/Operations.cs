@@ -1,16 +1,6 @@
-using System.Collections;
 using System.Collections.Generic;
-using System.Threading.Tasks;
-using Comfort.Common;
 using EFT;
 using EFT.InventoryLogic;
-using EFT.HealthSystem;
-using EFT.Animations;
-using EFT.MovingPlatforms;
-using EFT.UI;
-using EFT.Ballistics;
-using EFT.EnvironmentEffect;
-using EFT.Game.Spawning;
 using UnityEngine;
 
 public class Class1773 : GClass2197
@@ -86,6 +76,12 @@ public class GClass2198 : GClass2164
 	public readonly TogglableComponent Togglable;
 
 	public readonly bool Value;
+
+	public override GClass2458 Run()
+	{
+		this.Togglable.On = this.Value;
+		return null;
+	}
 }
 
 public class GClass2165 : GClass2164
@@ -382,6 +378,12 @@ public class GClass2192 : GClass2164
 	}
 
 	public readonly FaceShieldComponent Shield;
+
+	public override GClass2458 Run()
+	{
+		this.Shield.Hits++;
+		return null;
+	}
 }
 
 public class GClass2193 : GClass2164

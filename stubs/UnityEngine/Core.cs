@@ -33,9 +33,9 @@ namespace UnityEngine
 
 		public int layer;
 
-		public T AddComponent<T>() where T : Component, new()
+		public T AddComponent<T>() where T : Component
 		{
-			T component = new T();
+			T component = Activator.CreateInstance<T>();
 			component.gameObject = this;
 			this.components.Add(component);
 			return component;
