@@ -2,6 +2,9 @@ using Comfort.Common;
 using EFT;
 using EFT.InventoryLogic;
 using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Player.Tests
 {
