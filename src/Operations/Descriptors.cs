@@ -1,7 +1,13 @@
 using UnityEngine;
 
+/// <summary>
+/// Names a container: the id of the item (or, for its equipment, the controller) that holds it, and its own id.
+/// </summary>
 public class GClass1284
 {
+	public string ParentId;
+
+	public string ContainerId;
 }
 
 public class GClass1290
