@@ -72,7 +72,7 @@ namespace EFT
 			foreach (Player player in this.RegisteredPlayers)
 			{
 				InventoryClass inventory = player.GClass2100_0.Inventory;
-				Item item = GameWorld.smethod_0(inventory.Equipment, itemId) ?? GameWorld.smethod_0(inventory.Stash, itemId);
+				Item item = GameWorld.FindInItem(inventory.Equipment, itemId) ?? GameWorld.FindInItem(inventory.Stash, itemId);
 				if (item != null)
 				{
 					return (item, player.GClass2100_0);
@@ -80,7 +80,7 @@ namespace EFT
 			}
 			foreach (LootItem lootItem in this.LootItems)
 			{
-				Item item = GameWorld.smethod_0(lootItem.Item, itemId);
+				Item item = GameWorld.FindInItem(lootItem.Item, itemId);
 				if (item != null)
 				{
 					return (item, lootItem);
@@ -89,14 +89,14 @@ namespace EFT
 			return new GClass2530("Cannot find item with id: " + itemId);
 		}
 
-		private static Item smethod_0(Item item, string itemId)
+		private static Item FindInItem(Item item, string itemId)
 		{
 			if (item == null || item.Id == itemId)
 			{
 				return item;
 			}
 			CompoundItem compound = item as CompoundItem;
-			return (compound != null) ? compound.Slots.Select((Slot slot) => GameWorld.smethod_0(slot.ContainedItem, itemId)).FirstOrDefault((Item found) => found != null) : null;
+			return (compound != null) ? compound.Slots.Select((Slot slot) => GameWorld.FindInItem(slot.ContainedItem, itemId)).FirstOrDefault((Item found) => found != null) : null;
 		}
 
 		/// <summary>
