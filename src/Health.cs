@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using EFT;
 using EFT.HealthSystem;
+using UnityEngine;
 
 public class GClass1798 : IHealthController
 {
@@ -21,18 +22,32 @@ public class GClass1798 : IHealthController
 		return this.Effects.TryGetValue(bodyPart, out effects) ? effects.OfType<T>().FirstOrDefault<T>() : default(T);
 	}
 
+	public readonly List<(EBodyPart, float)> WoundRelapses = new List<(EBodyPart, float)>();
+
 	public void DoWoundRelapse(float strength, EBodyPart bodyPart)
 	{
+		this.WoundRelapses.Add((bodyPart, strength));
 	}
 
+	/// <summary>
+	/// Health of a part never goes below 0.
+	/// </summary>
 	public void ApplyDamage(EBodyPart bodyPart, float damage, GClass1838 damageInfo)
 	{
+		float health;
+		this.Health.TryGetValue(bodyPart, out health);
+		this.Health[bodyPart] = Mathf.Max(0f, health - damage);
 	}
 }
 
 public class GClass1838
 {
-	public static GClass1838 FallDamage;
+	public static GClass1838 FallDamage = new GClass1838
+	{
+		DamageType = EDamageType.Fall
+	};
+
+	public EDamageType DamageType;
 }
 
 namespace EFT
@@ -54,6 +69,7 @@ namespace EFT
 
 	public enum EDamageType
 	{
+		Fall,
 	}
 }
 

@@ -18,7 +18,7 @@ namespace EFT.Interactive
 
 	public class ExfiltrationPoint
 	{
-		public List<Player> Entered { get; set; }
+		public List<Player> Entered { get; set; } = new List<Player>();
 	}
 
 	public class InteractableObject
@@ -38,7 +38,7 @@ namespace EFT.MovingPlatforms
 {
 	public class MovingPlatform
 	{
-		public List<Player> Passengers { get; set; }
+		public List<Player> Passengers { get; set; } = new List<Player>();
 
 		public interface GInterface245
 		{

@@ -31,8 +31,11 @@ namespace EFT.EnvironmentEffect
 	{
 		public static EnvironmentManager Instance { get; set; }
 
+		public Player UpdatedPlayer;
+
 		public void UpdateEnvironmentForPlayer(Player player)
 		{
+			this.UpdatedPlayer = player;
 		}
 	}
 

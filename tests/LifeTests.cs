@@ -1,0 +1,188 @@
+using System.Collections.Generic;
+using System.Reflection;
+using Comfort.Common;
+using EFT;
+using EFT.EnvironmentEffect;
+using EFT.MovingPlatforms;
+using UnityEngine;
+using Xunit;
+
+namespace Player.Tests
+{
+	public class LifeTests
+	{
+		private readonly EFT.Player player = new World().Player;
+
+		private readonly List<(EPhraseTrigger, int)> said = new List<(EPhraseTrigger, int)>();
+
+		public LifeTests()
+		{
+			this.player.PhraseSituation += (trigger, probability) => this.said.Add((trigger, probability));
+			this.Health[EBodyPart.LeftLeg] = 65f;
+			this.Health[EBodyPart.RightLeg] = 65f;
+		}
+
+		private GClass1397 Context => this.player.MovementContext;
+
+		private Dictionary<EBodyPart, float> Health => this.player.ActiveHealthController.Health;
+
+		/// <summary>
+		/// The context's state change, joined to method_80 by the start.
+		/// </summary>
+		private void Change(EPlayerState previous, EPlayerState next)
+		{
+			typeof(EFT.Player).GetMethod("method_80", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this.player, new object[] { previous, next });
+		}
+
+		/// <summary>
+		/// The flags read by the context's PhysicalConditionIs.
+		/// </summary>
+		private void Condition(EPhysicalCondition condition)
+		{
+			typeof(GClass1397).GetProperty("PhysicalCondition").SetValue(this.Context, condition);
+		}
+
+		private void Walk(EPlayerState state, float distance)
+		{
+			this.Change(EPlayerState.BreachDoor, state);
+			this.player.PlayerBones.BodyTransform.position += new Vector3(distance, 0f, 0f);
+			this.Change(state, EPlayerState.BreachDoor);
+		}
+
+		[Fact]
+		public void RunLeftOnTheGroundGrantsItsDistanceToEndurance()
+		{
+			this.Context.IsGrounded = true;
+			this.Walk(EPlayerState.Run, 30f);
+			Assert.Equal(30f, this.player.Skills.EnduranceAction.Progress, 3);
+			Assert.Equal(0.08f, this.Context.CheckGroundedRayDistance);
+			this.Walk(EPlayerState.ProneMove, 4f);
+			Assert.Equal(4f, this.player.Skills.ProneAction.Progress, 3);
+		}
+
+		[Fact]
+		public void SprintEndedOnTheGroundRelapsesWoundsByATenthOfItsDistance()
+		{
+			this.Context.IsGrounded = true;
+			this.Walk(EPlayerState.Sprint, 30f);
+			Assert.Equal(30f, this.player.Skills.StaminaAction.Progress, 3);
+			Assert.Equal((EBodyPart.Common, 3f), Assert.Single(this.player.ActiveHealthController.WoundRelapses));
+		}
+
+		[Fact]
+		public void JumpLandedWithADamagedLeftLegHurtsItAndSaysThePain()
+		{
+			this.Condition(EPhysicalCondition.LeftLegDamaged);
+			this.Change(EPlayerState.Run, EPlayerState.Jump);
+			Assert.Equal(0.03f, this.Context.CheckGroundedRayDistance);
+			Assert.Equal((EBodyPart.Common, 1f), Assert.Single(this.player.ActiveHealthController.WoundRelapses));
+			this.Change(EPlayerState.Jump, EPlayerState.Run);
+			Assert.Equal(62f, this.Health[EBodyPart.LeftLeg]);
+			Assert.Equal(65f, this.Health[EBodyPart.RightLeg]);
+			Assert.Equal((EPhraseTrigger.OnBeingHurt, 100), Assert.Single(this.said));
+		}
+
+		[Fact]
+		public void JumpPainIsNotSaidOnPainkillersNorByAI()
+		{
+			this.Condition(EPhysicalCondition.LeftLegDamaged | EPhysicalCondition.OnPainkillers);
+			this.Change(EPlayerState.Jump, EPlayerState.Run);
+			Assert.Equal(62f, this.Health[EBodyPart.LeftLeg]);
+			this.player.IsAI = true;
+			this.Condition(EPhysicalCondition.LeftLegDamaged | EPhysicalCondition.RightLegDamaged);
+			this.Change(EPlayerState.Jump, EPlayerState.Run);
+			Assert.Equal(59f, this.Health[EBodyPart.LeftLeg]);
+			Assert.Equal(62f, this.Health[EBodyPart.RightLeg]);
+			Assert.Empty(this.said);
+		}
+
+		[Fact]
+		public void StatesLeftInTheAirOrByAIGrantNothing()
+		{
+			this.Context.IsGrounded = false;
+			this.Walk(EPlayerState.Run, 30f);
+			this.Walk(EPlayerState.Sprint, 30f);
+			this.Walk(EPlayerState.ProneMove, 30f);
+			Assert.Equal(0f, this.player.Skills.EnduranceAction.Progress + this.player.Skills.StaminaAction.Progress + this.player.Skills.ProneAction.Progress);
+			Assert.Empty(this.player.ActiveHealthController.WoundRelapses);
+			this.Context.IsGrounded = true;
+			this.player.IsAI = true;
+			this.Walk(EPlayerState.Run, 30f);
+			Assert.Equal(0f, this.player.Skills.EnduranceAction.Progress);
+		}
+
+		[Fact]
+		public void SprintWithADamagedLegHurtsItEachSecondUntilItEnds()
+		{
+			this.Condition(EPhysicalCondition.RightLegDamaged);
+			this.Change(EPlayerState.Run, EPlayerState.Sprint);
+			Time.Advance(0.5f);
+			Time.Advance(1.1f);
+			Time.Advance(1.1f);
+			Assert.Equal(63f, this.Health[EBodyPart.RightLeg]);
+			this.Change(EPlayerState.Sprint, EPlayerState.Run);
+			Time.Advance(1.1f);
+			Assert.Equal(63f, this.Health[EBodyPart.RightLeg]);
+			Assert.Equal(65f, this.Health[EBodyPart.LeftLeg]);
+		}
+
+		[Fact]
+		public void TeleportMovesAndResetsAndAwarenessOnlyMovesLater()
+		{
+			EnvironmentManager environment = new GameObject().AddComponent<EnvironmentManager>();
+			EnvironmentManager.Instance = environment;
+			this.player.PlayerBones.AnimatedTransform.localPosition = new Vector3(0f, 0.1f, 0f);
+			this.player.Teleport(new Vector3(5f, 1f, 2f));
+			Assert.Equal(new Vector3(5f, 1f, 2f), this.player.Transform.position);
+			Assert.Equal(0f, this.player.PlayerBones.AnimatedTransform.localPosition.y);
+			Assert.Same(this.player, environment.UpdatedPlayer);
+			this.player.Awareness = 1E+06f;
+			this.player.IncreaseAwareness(5f);
+			Assert.Equal(1E+06f, this.player.Awareness);
+			this.player.Awareness = 0f;
+			this.player.IncreaseAwareness(5f);
+			Assert.True(this.player.Awareness >= 5f);
+			Collider collider = new Collider();
+			this.player.PlayerBones.BodyPartCollidersHashSet.Add(collider);
+			Assert.True(this.player.HasBodyPartCollider(collider));
+			Assert.False(this.player.HasBodyPartCollider(new Collider()));
+		}
+
+		[Fact]
+		public void BoardingASecondPlatformLeavesTheFirstAndListsOnce()
+		{
+			MovingPlatform first = new MovingPlatform();
+			MovingPlatform second = new MovingPlatform();
+			this.player.Board(first);
+			this.player.Board(first);
+			Assert.Single(first.Passengers);
+			this.player.Board(second);
+			Assert.Empty(first.Passengers);
+			this.player.GetOff(first);
+			Assert.Same(second, this.Context.Platform);
+			Assert.Contains(this.player, second.Passengers);
+		}
+
+		[Fact]
+		public void DisposeLeavesTheWorldAndThePlatform()
+		{
+			GameWorld world = Singleton<GameWorld>.Instance;
+			world.SpeakerManager = new SpeakerManager();
+			world.SpeakerManager.Group.Add(this.player);
+			MovingPlatform platform = new MovingPlatform();
+			this.player.Board(platform);
+			EFT.Player.AbstractHandsController hands = new GameObject().AddComponent<EFT.Player.AbstractHandsController>();
+			this.player.HandsController = hands;
+			int unspawned = 0;
+			this.player.OnPlayerDeadOrUnspawn += disposed => unspawned++;
+			this.player.Dispose();
+			Assert.DoesNotContain(this.player, world.RegisteredPlayers);
+			Assert.Empty(world.SpeakerManager.Group);
+			Assert.Empty(platform.Passengers);
+			Assert.Null(this.Context.Platform);
+			Assert.Null(this.player.HandsController);
+			Assert.False(hands);
+			Assert.Equal(1, unspawned);
+		}
+	}
+}
