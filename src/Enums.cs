@@ -36,6 +36,8 @@ namespace EFT
 
 	public enum EPlayerState
 	{
+		Idle,
+		ProneIdle,
 		ProneMove,
 		Run,
 		Sprint,

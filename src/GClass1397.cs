@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using EFT;
 using EFT.MovingPlatforms;
 using UnityEngine;
@@ -11,17 +12,34 @@ public class GClass1397
 
 	private Player player;
 
+	/// <summary>
+	/// Active speed limits by cause: the limit and the time it ends (infinity for none).
+	/// </summary>
+	private readonly Dictionary<Player.ESpeedLimit, (float limit, float until)> dictionary_0 = new Dictionary<Player.ESpeedLimit, (float, float)>();
+
+	private float float_0;
+
+	public EPhysicalCondition PhysicalCondition;
+
 	public static GClass1397 Create(Player player, Func<GInterface9> animatorGetter, Func<GInterface24> characterControllerGetter, LayerMask movementMask)
 	{
-		return new GClass1397
+		GClass1397 gclass = new GClass1397
 		{
 			player = player,
-			CurrentState = new MovementState()
+			PoseLevel = 1f,
+			SmoothedPoseLevel = 1f,
+			CharacterMovementSpeed = 1f,
+			IsGrounded = true
 		};
+		gclass.CurrentState = new MovementState(gclass, player);
+		return gclass;
 	}
 
 	public void Dispose()
 	{
+		this.OnStateChanged = null;
+		this.OnGrounded = null;
+		this.dictionary_0.Clear();
 	}
 
 	public float PoseLevel { get; set; }
@@ -30,11 +48,26 @@ public class GClass1397
 
 	public float CharacterMovementSpeed { get; set; }
 
+	/// <summary>
+	/// x is the yaw and y the pitch.
+	/// </summary>
 	public Vector2 Rotation { get; set; }
 
-	public float Yaw { get; set; }
+	public float Yaw
+	{
+		get
+		{
+			return this.Rotation.x;
+		}
+	}
 
-	public float Pitch { get; set; }
+	public float Pitch
+	{
+		get
+		{
+			return this.Rotation.y;
+		}
+	}
 
 	public bool IsInPronePose { get; set; }
 
@@ -46,9 +79,32 @@ public class GClass1397
 
 	public Vector3 InputMotion { get; set; }
 
-	public float ClampedSpeed { get; set; }
+	public float ClampedSpeed
+	{
+		get
+		{
+			return Math.Min(this.CharacterMovementSpeed, this.MaxSpeed);
+		}
+	}
 
-	public float MaxSpeed { get; set; }
+	/// <summary>
+	/// The lowest limit still running, 1 with none.
+	/// </summary>
+	public float MaxSpeed
+	{
+		get
+		{
+			float num = 1f;
+			foreach ((float limit, float until) in this.dictionary_0.Values)
+			{
+				if (until > Time.time)
+				{
+					num = Math.Min(num, limit);
+				}
+			}
+			return num;
+		}
+	}
 
 	public int CovertNoiseLevel { get; set; }
 
@@ -64,20 +120,42 @@ public class GClass1397
 
 	public bool IsAnimatorInteractionOn { get; set; }
 
+	/// <summary>
+	/// Sets the limit of the cause; with a duration it ends after that many seconds.
+	/// </summary>
 	public void ChangeSpeedLimit(float speedDelta, Player.ESpeedLimit cause, float duration = 0)
 	{
+		this.dictionary_0[cause] = (speedDelta, duration > 0f ? Time.time + duration : float.PositiveInfinity);
 	}
 
 	public void AddStateSpeedLimit(float speedDelta, Player.ESpeedLimit cause)
 	{
+		this.ChangeSpeedLimit(speedDelta, cause);
 	}
 
 	public void RemoveStateSpeedLimit(Player.ESpeedLimit cause)
 	{
+		this.dictionary_0.Remove(cause);
 	}
 
+	/// <summary>
+	/// The smoothed pose follows the pose level; a flight ends on the next update, reporting the
+	/// height fallen since it began.
+	/// </summary>
 	public void ManualUpdate(float deltaTime)
 	{
+		this.SmoothedPoseLevel = Mathf.Lerp(this.SmoothedPoseLevel, this.PoseLevel, deltaTime * 10f);
+		if (this.IsGrounded)
+		{
+			return;
+		}
+		this.IsGrounded = true;
+		this.UpdateState();
+		Action<float> onGrounded = this.OnGrounded;
+		if (onGrounded != null)
+		{
+			onGrounded(Mathf.Max(this.float_0 - this.player.Transform.position.y, 0f));
+		}
 	}
 
 	public StationaryWeapon StationaryWeapon { get; set; }
@@ -86,23 +164,78 @@ public class GClass1397
 
 	public bool PhysicalConditionIs(EPhysicalCondition condition)
 	{
-		return default;
+		return (this.PhysicalCondition & condition) == condition;
 	}
 
 	public bool PhysicalConditionContainsAny(EPhysicalCondition conditions)
 	{
-		return default;
+		return (this.PhysicalCondition & conditions) != (EPhysicalCondition)0;
 	}
 
-	public bool IsGrounded { get; set; }
+	public bool IsGrounded { get; private set; }
 
+	/// <summary>
+	/// Takes off from the current height, in the Jump state.
+	/// </summary>
+	public void Fly()
+	{
+		this.IsGrounded = false;
+		this.ResetFlying();
+		this.SetState(EPlayerState.Jump);
+	}
+
+	/// <summary>
+	/// A flight measures its fall from here, so a move such as a teleport is not a fall.
+	/// </summary>
 	public void ResetFlying()
 	{
+		this.float_0 = this.player.Transform.position.y;
 	}
 
 	public MovingPlatform Platform { get; set; }
 
 	public void SetAimingSlowdown(bool isAiming, float slowdown)
 	{
+		if (isAiming)
+		{
+			this.AddStateSpeedLimit(slowdown, Player.ESpeedLimit.Aiming);
+			return;
+		}
+		this.RemoveStateSpeedLimit(Player.ESpeedLimit.Aiming);
+	}
+
+	/// <summary>
+	/// On the ground the state follows the input: prone idle or move, else idle, run, or sprint
+	/// when enabled. In flight the Jump state is kept.
+	/// </summary>
+	public void UpdateState()
+	{
+		if (!this.IsGrounded)
+		{
+			return;
+		}
+		bool flag = Vector3.Dot(this.InputMotion, this.InputMotion) >= float.Epsilon;
+		if (this.IsInPronePose)
+		{
+			this.SetState(flag ? EPlayerState.ProneMove : EPlayerState.ProneIdle);
+			return;
+		}
+		this.SetState(!flag ? EPlayerState.Idle : (this.IsSprintEnabled ? EPlayerState.Sprint : EPlayerState.Run));
+	}
+
+	private void SetState(EPlayerState next)
+	{
+		EPlayerState name = this.CurrentState.Name;
+		if (name == next)
+		{
+			return;
+		}
+		this.CurrentState.Name = next;
+		this.player.Physical.Sprinting = next == EPlayerState.Sprint;
+		Action<EPlayerState, EPlayerState> onStateChanged = this.OnStateChanged;
+		if (onStateChanged != null)
+		{
+			onStateChanged(name, next);
+		}
 	}
 }

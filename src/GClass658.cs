@@ -10,6 +10,7 @@ public class GClass658
 
 	public void HoldBreath(bool isActive)
 	{
+		this.HoldingBreath = isActive;
 	}
 
 	public void Aim(float weight)

@@ -37,11 +37,12 @@ namespace EFT
 		public enum ESpeedLimit
 		{
 			Fall,
+			Aiming,
 		}
 
 		public class GClass1325
 		{
-			public static readonly Vector2 STAND_POSE_ROTATION_PITCH_RANGE;
+			public static readonly Vector2 STAND_POSE_ROTATION_PITCH_RANGE = new Vector2(-90f, 90f);
 		}
 
 		public class GClass1370
