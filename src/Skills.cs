@@ -1,16 +1,19 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using EFT;
 using EFT.InventoryLogic;
 
 public class GClass1462
 {
 	public ESkillId Id { get; set; }
+
+	public int Level { get; set; }
 }
 
 public class GClass1463 : GClass1462
 {
 	public MasteringGroup MasteringGroup { get; set; }
-
-	public int Level { get; set; }
 }
 
 public class GClass1464 : GClass1462
@@ -48,29 +51,53 @@ public class SkillsClass
 
 	public SkillTimer FastAimTimer = new SkillTimer();
 
+	public readonly List<GClass1462> Skills = new List<GClass1462>();
+
+	public event Action<GClass1462> OnSkillChanged;
+
+	public void SetLevel(GClass1462 skill, int level)
+	{
+		skill.Level = level;
+		this.OnSkillChanged?.Invoke(skill);
+	}
+
+	/// <summary>
+	/// Each level of the combat skill of the weapon's template adds 1% to the reload, swap and fix speeds, 0.5% to ergonomics,
+	/// 0.2% to the aiming movement speed and 0.3% to recoil suppression; level 50 is the maximum.
+	/// </summary>
 	public SkillsClass.GClass1468 GetWeaponInfo(Weapon weapon)
 	{
-		return default;
+		int num = this.Skills.OfType<GClass1464>().Where((GClass1464 x) => x.Class == ESkillClass.Combat && x.Id == weapon.Template.SkillId).Sum((GClass1464 x) => x.Level);
+		return new SkillsClass.GClass1468
+		{
+			AimMovementSpeed = 0.002f * num,
+			SwapSpeed = 1f + 0.01f * num,
+			DeltaErgonomics = 0.005f * num,
+			FixSpeed = 1f + 0.01f * num,
+			RecoilSupression = 0.003f * num,
+			ReloadSpeed = 1f + 0.01f * num,
+			Maxed = num >= 50
+		};
 	}
 
 	public GClass1463 GetMastering(string templateId)
 	{
-		return default;
+		return this.Skills.OfType<GClass1463>().FirstOrDefault((GClass1463 x) => x.MasteringGroup.Templates.Contains(templateId));
 	}
 
 	public class GClass1468
 	{
 		public float AimMovementSpeed;
 
-		public float SwapSpeed;
+		public float SwapSpeed = 1f;
 
 		public float DeltaErgonomics;
 
-		public float FixSpeed;
+		public float FixSpeed = 1f;
 
 		public float RecoilSupression;
 
-		public float ReloadSpeed;
+		public float ReloadSpeed = 1f;
 
 		public bool Maxed;
 	}
@@ -116,5 +143,6 @@ namespace EFT
 	public enum ESkillId
 	{
 		BotReload,
+		Pistol,
 	}
 }

@@ -11,4 +11,6 @@ public class GClass2026 : Item
 	public int MaxCount { get; set; }
 
 	public float CheckTimeModifier { get; set; }
+
+	public float MalfunctionChance { get; set; }
 }

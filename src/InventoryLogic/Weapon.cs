@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Collections.Generic;
+using EFT;
 using EFT.InventoryLogic;
 
 public class BulletClass : Item
@@ -17,14 +18,28 @@ public class GClass2007
 {
 	public GClass2007(Slot slot)
 	{
+		this.Slot = slot;
+		this.Type = slot.ContainedItem is SightItem sight ? sight.SightType : GClass2007.SightType.Optic;
 	}
+
+	public readonly Slot Slot;
 
 	public GClass2007.SightType Type { get; set; }
 
 	public enum SightType
 	{
 		Holo,
+		Optic,
 	}
+}
+
+public class SightItem : Item
+{
+	public SightItem(string id) : base(id)
+	{
+	}
+
+	public GClass2007.SightType SightType { get; set; }
 }
 
 namespace EFT.InventoryLogic
@@ -33,15 +48,31 @@ namespace EFT.InventoryLogic
 	{
 		public bool SlideOnOverheatReached { get; set; }
 
+		public readonly List<string> PlayersWhoKnowMalfunction = new List<string>();
+
 		public bool IsKnownMalfunction(string profileId)
 		{
-			return default;
+			return this.PlayersWhoKnowMalfunction.Contains(profileId);
 		}
 	}
 
 	public class WeaponTemplate
 	{
 		public float AimSensitivity { get; set; }
+
+		public ESkillId SkillId { get; set; }
+
+		/// <summary>
+		/// The chance at 0 durability; it falls in a line to 0 at full durability.
+		/// </summary>
+		public float BaseMalfunctionChance { get; set; }
+
+		/// <summary>
+		/// The chance at overheat 100, in a line from 0 at no overheat.
+		/// </summary>
+		public float OverheatMalfunctionChance { get; set; }
+
+		public float CenterOfImpact { get; set; }
 	}
 
 	public class Weapon : CompoundItem
@@ -60,29 +91,46 @@ namespace EFT.InventoryLogic
 
 		public bool AllowMalfunction { get; set; }
 
-		public MalfState MalfState { get; set; }
+		public MalfState MalfState { get; set; } = new MalfState();
 
-		public BindableState<int> AimIndex { get; set; }
+		public BindableState<int> AimIndex { get; set; } = new BindableState<int>();
+
+		public float Durability { get; set; } = 100f;
+
+		public float MaxDurability { get; set; } = 100f;
 
 		public float ErgonomicsTotal { get; set; }
 
+		public float Weight { get; set; }
+
 		public float TotalShotgunDispersion { get; set; }
 
-		public float SpeedFactor { get; set; }
+		public float SpeedFactor { get; set; } = 1f;
+
+		/// <summary>
+		/// Dispersion added by the mods, on top of the template's.
+		/// </summary>
+		public float CenterOfImpactDelta { get; set; }
 
 		public float GetSingleItemTotalWeight()
 		{
-			return default;
+			return this.Weight;
 		}
 
 		public float GetTotalCenterOfImpact(bool removeBaseDispersion)
 		{
-			return default;
+			return (removeBaseDispersion ? 0f : this.Template.CenterOfImpact) + this.CenterOfImpactDelta;
 		}
 
-		public IEnumerable<Slot> AllSlots { get; set; }
+		public IEnumerable<Slot> AllSlots
+		{
+			get
+			{
+				return this.Slots;
+			}
+		}
 
-		public WeaponTemplate Template { get; set; }
+		public WeaponTemplate Template { get; set; } = new WeaponTemplate();
 
 		public bool IsMultiBarrel { get; set; }
 

@@ -13,17 +13,29 @@ namespace EFT.Animations
 {
 	public class FirearmsAnimator
 	{
+		public const int RELOAD_SPEED = 1;
+
+		public const int SWAP_SPEED = 2;
+
+		public const int WEAPON_LEVEL = 3;
+
+		public readonly Dictionary<int, float> Parameters = new Dictionary<int, float>();
+
 		public void SetSpeedParameters(float reload, float swap)
 		{
+			this.Parameters[FirearmsAnimator.RELOAD_SPEED] = reload;
+			this.Parameters[FirearmsAnimator.SWAP_SPEED] = swap;
 		}
 
 		public void SetWeaponLevel(int level)
 		{
+			this.Parameters[FirearmsAnimator.WEAPON_LEVEL] = level;
 		}
 
 		public float GetAnimatorParameter(int hash)
 		{
-			return default;
+			this.Parameters.TryGetValue(hash, out float value);
+			return value;
 		}
 	}
 
@@ -38,13 +50,15 @@ namespace EFT.Animations
 
 		public int Pose { get; set; }
 
-		public List<Transform> ScopeAimTransforms { get; set; }
+		public List<Transform> ScopeAimTransforms { get; set; } = new List<Transform>();
 
 		public void UpdateWeaponVariables()
 		{
 		}
 
-		public Breath Breath { get; set; }
+		public bool IsAiming { get; set; }
+
+		public Breath Breath { get; set; } = new Breath();
 
 		public AimingMod CurrentAimingMod { get; set; }
 	}

@@ -23,12 +23,21 @@ namespace EFT
 	{
 	}
 
-	public class WeaponSoundPlayer
+	public class WeaponSoundPlayer : UnityEngine.MonoBehaviour
 	{
 		public bool IsSilenced { get; set; }
 
+		public Player.FirearmController Controller;
+
+		public BifacialTransform Fireport;
+
+		public Player Player;
+
 		public void Init(Player.FirearmController controller, BifacialTransform fireport, Player player)
 		{
+			this.Controller = controller;
+			this.Fireport = fireport;
+			this.Player = player;
 		}
 	}
 }

@@ -4,13 +4,18 @@ using UnityEngine;
 
 public class GClass1392
 {
+	public bool IsAiming;
+
+	public GameObject[] Muzzles = new GameObject[0];
+
 	public void SetAiming(bool isAiming)
 	{
+		this.IsAiming = isAiming;
 	}
 
 	public GameObject[] MuzzleTransforms()
 	{
-		return default;
+		return this.Muzzles;
 	}
 }
 
@@ -23,8 +28,11 @@ namespace EFT
 
 	public class WeaponPrefab
 	{
+		public Weapon Weapon;
+
 		public void InitHotObjects(Weapon weapon)
 		{
+			this.Weapon = weapon;
 		}
 	}
 }
