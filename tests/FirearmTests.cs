@@ -1,0 +1,173 @@
+using System;
+using System.Collections.Generic;
+using Comfort.Common;
+using EFT;
+using EFT.Animations;
+using EFT.InventoryLogic;
+using UnityEngine;
+using Xunit;
+using State = EFT.InventoryLogic.Weapon.EMalfunctionState;
+using Source = EFT.InventoryLogic.Weapon.EMalfunctionSource;
+
+namespace Player.Tests
+{
+	public class TestFirearmController : EFT.Player.FirearmController
+	{
+		public void Aim(bool value) => this.IsAiming = value;
+
+		public Dictionary<Type, EFT.Player.ItemHandsController.OperationFactoryDelegate> Factories() => this.GetOperationFactoryDelegates();
+	}
+
+	public class FirearmTests
+	{
+		private static TestFirearmController Make(World world) => EFT.Player.FirearmController.Create<TestFirearmController>(world.Player, world.Weapon);
+
+		private static State Roll(World world, float ammoChance, bool hasAmmo, out Source source) => Make(world).GetMalfunctionState(new BulletClass("round") { MalfMisfireChance = ammoChance }, hasAmmo, false, false, 50f, 40f, out source);
+
+		[Fact]
+		public void MalfunctionRollPicksSourceAndState()
+		{
+			var world = new World();
+			world.Weapon.AllowMalfunction = world.Weapon.AllowMisfire = true;
+			Singleton<GClass1103>.Instance.Malfunction.AmmoMisfireWt = 1f;
+			Assert.Equal(State.Misfire, Roll(world, 1f, false, out Source source));
+			Assert.Equal(Source.Ammo, source);
+		}
+
+		[Fact]
+		public void MalfunctionRollBranches()
+		{
+			var world = new World();
+			world.Weapon.AllowMalfunction = world.Weapon.AllowSlide = true;
+			Assert.Equal(State.None, Roll(world, 1f, false, out Source source));
+			Assert.Equal(Source.Ammo, source);
+			Assert.Equal(State.None, Roll(world, 0f, true, out source));
+			world.Weapon.Durability = 0f;
+			world.Weapon.Template.BaseMalfunctionChance = 1f;
+			Singleton<GClass1103>.Instance.Malfunction.DurHardSlideMaxWt = 1f;
+			Assert.Equal(State.HardSlide, Roll(world, 0f, true, out source));
+			Assert.Equal(Source.Durability, source);
+			world.Weapon.MalfState.SlideOnOverheatReached = true;
+			Assert.Equal(State.SoftSlide, Roll(world, 0f, true, out source));
+			Assert.Equal(Source.Overheat, source);
+			world.Weapon.AllowMalfunction = false;
+			Assert.Equal(State.None, Roll(world, 1f, true, out source));
+			Assert.Equal(Source.Durability, source);
+			var drops = new List<GClass700<string>.GStruct38<float, string>> { new(1f, "a"), new(2f, "b") };
+			Assert.Equal("a", GClass700<string>.GenerateDrop(drops, 0.5f));
+			Assert.Equal("b", GClass700<string>.GenerateDrop(drops, 9f));
+		}
+
+		[Fact]
+		public void ErgonomicsAndAim()
+		{
+			var world = new World();
+			world.Weapon.ErgonomicsTotal = 100f;
+			world.Weapon.Weight = 2f;
+			world.Weapon.Template.AimSensitivity = 0.8f;
+			var controller = Make(world);
+			Assert.Equal(1.2f, controller.ErgonomicWeight, 4);
+			Assert.Equal(0.75f, world.Player.ProceduralWeaponAnimation.Breath.HipPenalty, 4);
+			world.Player.ErgonomicsPenalty = -0.5f;
+			controller.WeaponModified();
+			Assert.Equal(50f, controller.TotalErgonomics);
+			controller.Aim(true);
+			Assert.Equal(0.4f, controller.AimingSensitivity, 4);
+			Assert.True(controller.gclass1392_0.IsAiming);
+			world.Player.ProceduralWeaponAnimation.CurrentAimingMod = new AimingMod { GetCurrentSensitivity = 0.6f };
+			controller.UpdateSensitivity();
+			Assert.Equal(0.3f, controller.AimingSensitivity, 4);
+			controller.Aim(false);
+			Assert.Equal(0.5f, controller.AimingSensitivity);
+			Assert.False(controller.gclass1392_0.IsAiming);
+			world.Weapon.AimIndex.Value = 3;
+			world.Player.ProceduralWeaponAnimation.ScopeAimTransforms.AddRange(new Transform[2]);
+			controller.ValidateCurrentScopeIndex();
+			Assert.Equal(0, world.Weapon.AimIndex.Value);
+		}
+
+		[Fact]
+		public void SkillChangeResyncsAnimator()
+		{
+			var world = new World();
+			world.Weapon.TemplateId = "gun";
+			world.Weapon.Template.SkillId = ESkillId.Pistol;
+			var skills = world.Player.Skills;
+			var skill = new GClass1464 { Id = ESkillId.Pistol, Class = ESkillClass.Combat };
+			var mastering = new GClass1463 { MasteringGroup = new MasteringGroup { Templates = new[] { "gun" } } };
+			skills.Skills.AddRange(new GClass1462[] { skill, mastering });
+			var controller = Make(world);
+			skills.SetLevel(skill, 20);
+			skills.SetLevel(mastering, 3);
+			Assert.Equal(1.2f, controller.GetAnimatorFloatParam(FirearmsAnimator.RELOAD_SPEED), 4);
+			Assert.Equal(1.2f, controller.GetAnimatorFloatParam(FirearmsAnimator.SWAP_SPEED), 4);
+			Assert.Equal(3f, controller.GetAnimatorFloatParam(FirearmsAnimator.WEAPON_LEVEL));
+		}
+
+		[Fact]
+		public void QuickdrawWindowFromHolster()
+		{
+			var world = new World();
+			Singleton<GClass1103>.Instance.Malfunction.OutToIdleSpeedMultForPistol = 3f;
+			world.Equipment.GetSlot(EquipmentSlot.Holster).Add(world.Weapon);
+			var controller = Make(world);
+			foreach (float swap in new[] { 3f, 1f })
+			{
+				world.Player.QuickdrawWeaponFast = true;
+				world.Player.QuickdrawTime = GClass1247.PastTime;
+				controller.SetAnimatorAndProceduralValues();
+				Assert.Equal(swap, controller.GetAnimatorFloatParam(FirearmsAnimator.SWAP_SPEED));
+				Assert.False(world.Player.QuickdrawWeaponFast);
+				world.Weapon.MalfState.PlayersWhoKnowMalfunction.Add(world.Player.ProfileId);
+			}
+		}
+
+		[Fact]
+		public void BarrelInsideColliderOverlaps()
+		{
+			var world = new World();
+			var controller = Make(world);
+			controller.GunBaseTransform.position = new Vector3(1000f, 0f, 0f);
+			controller.Fireport.Original.position = new Vector3(1000f, 1f, 0f);
+			controller.WeaponModified();
+			var wall = new GameObject { layer = LayerMask.NameToLayer("TestWall") };
+			EFTHardSettings.Instance.WEAPON_OCCLUSION_LAYERS = 1 << wall.layer;
+			controller.LateUpdate();
+			Assert.False(controller.IsOverlap);
+			var collider = wall.AddComponent<Collider>();
+			collider.center = new Vector3(1000f, 1f, 0f);
+			collider.size = new Vector3(0.5f, 0.5f, 0.5f);
+			controller.LateUpdate();
+			UnityEngine.Object.Destroy(collider);
+			Assert.True(controller.IsOverlap);
+		}
+
+		[Fact]
+		public void ControllerEvents()
+		{
+			var world = new World();
+			var controller = Make(world);
+			int breaks = 0;
+			controller.BreakLoop += () => breaks++;
+			controller.IsTriggerPressed = true;
+			controller.IsTriggerPressed = false;
+			controller.Malfunction = true;
+			controller.Malfunction = false;
+			Assert.Equal(2, breaks);
+			var phrase = EPhraseTrigger.OnBeingHurt;
+			world.Player.PhraseSituation += (trigger, _) => phrase = trigger;
+			controller.ReloadMagNotFound();
+			Assert.Equal(EPhraseTrigger.NeedAmmo, phrase);
+			foreach (var pair in controller.Factories())
+			{
+				var operation = (EFT.Player.FirearmController.GClass1333)pair.Value();
+				Assert.Equal(pair.Key, operation.GetType());
+				Assert.Same(controller, operation.FirearmController_0);
+			}
+			world.Weapon.IsMultiBarrel = true;
+			controller.MultiBarrelsFireports = new[] { new BifacialTransform(), new BifacialTransform() };
+			controller.CurrentChamberIndex = 1;
+			Assert.Same(controller.MultiBarrelsFireports[1], controller.CurrentFireport);
+		}
+	}
+}
