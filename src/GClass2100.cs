@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Threading.Tasks;
 using Comfort.Common;
 using EFT;
@@ -62,8 +63,17 @@ public class GClass2100 : GClass2097
 
 	public virtual bool Locked { get; set; }
 
+	public event Action<bool> OnLockedStatusChanged;
+
+	/// <summary>
+	/// Tells the listeners the lock state as it is now.
+	/// </summary>
 	public void UpdateLockedStatus()
 	{
+		if (this.OnLockedStatusChanged != null)
+		{
+			this.OnLockedStatusChanged(this.Locked);
+		}
 	}
 
 	protected virtual void OutProcess(GClass2097 executor, Item item, ItemAddress from, ItemAddress to, GInterface235 operation, Callback callback)
@@ -76,32 +86,68 @@ public class GClass2100 : GClass2097
 		callback.Succeed();
 	}
 
+	/// <summary>
+	/// The base controller runs no check process: the magazine is checked at once.
+	/// </summary>
 	public virtual void InventoryCheckMagazine(GClass2026 magazine, bool notify)
 	{
+		this.StrictCheckMagazine(magazine, true, 0, notify, true);
 	}
 
 	public virtual void StrictCheckMagazine(GClass2026 magazine, bool status, int skill = 0, bool notify = false, bool useOperation = true)
 	{
+		this.method_25(magazine, status, skill, useOperation, notify);
 	}
+
+	public event Action<string> OnMagazineChecked;
 
 	public void NotifyMagazineChecked(string shortName)
 	{
+		if (this.OnMagazineChecked != null)
+		{
+			this.OnMagazineChecked(shortName);
+		}
 	}
 
+	/// <summary>
+	/// Records the magazine's checked state and level in the profile, as an operation with the next id
+	/// when useOperation is set.
+	/// </summary>
 	public void method_25(GClass2026 magazine, bool status, int skill, bool useOperation, bool notify)
 	{
+		if (useOperation)
+		{
+			this.Execute(new GClass2170(this.ushort_0++, this, status, skill, magazine, this.Profile), null);
+			return;
+		}
+		new GClass2170(0, this, status, skill, magazine, this.Profile).Run();
 	}
 
+	/// <summary>
+	/// The base controller holds no processes to stop.
+	/// </summary>
 	public virtual void StopProcesses()
 	{
 	}
 
 	public virtual void ThrowItem(Item item, Callback callback = null, bool downDirection = false)
 	{
+		this.Execute(new Class1773(this.ushort_0++, this, item, null, downDirection), callback);
 	}
+
+	/// <summary>
+	/// Ids of the weapons whose chamber is checked.
+	/// </summary>
+	public readonly HashSet<string> CheckedChambers = new HashSet<string>();
 
 	public void CheckChamber(Weapon weapon, bool status)
 	{
+		if (status)
+		{
+			this.CheckedChambers.Add(weapon.Id);
+			return;
+		}
+		this.CheckedChambers.Remove(weapon.Id);
 	}
 
 	/// <summary>
@@ -157,30 +203,40 @@ public class GClass2100 : GClass2097
 
 	protected virtual GClass2198 ToggleItem(TogglableComponent togglable)
 	{
-		return default;
+		return new GClass2198(this.ushort_0++, this, togglable, !togglable.On);
 	}
 
 	public virtual void SetupItem(Item item, string zone, Vector3 position, Quaternion rotation, float setupTime, Callback callback = null)
 	{
+		this.Execute(new GClass2191(this.ushort_0++, this, item, zone, position, rotation, null, setupTime), callback);
 	}
 
+	/// <summary>
+	/// The base controller keeps no checked state that depends on the ammo.
+	/// </summary>
 	public virtual void CheckMagazineAmmoDepend(GClass2026 magazine, Action callback, bool useOperation, bool allowUncheck = false)
 	{
+		callback();
 	}
 
+	/// <summary>
+	/// An item may act while it is in the equipment.
+	/// </summary>
 	public virtual bool CheckItemAction(Item item, ItemAddress location)
 	{
-		return default;
+		return this.IsAtReachablePlace(item);
 	}
+
+	public bool InventoryBlocked { get; set; }
 
 	public bool IsInventoryBlocked()
 	{
-		return default;
+		return this.InventoryBlocked;
 	}
 
 	internal virtual bool vmethod_0(GClass2164 operation)
 	{
-		return default;
+		return true;
 	}
 
 	public bool IsAtReachablePlace(Item item)

@@ -8,9 +8,16 @@ namespace EFT
 	{
 		public readonly List<Player> RegisteredPlayers = new List<Player>();
 
+		public readonly List<LootItem> LootItems = new List<LootItem>();
+
 		public void RegisterPlayer(Player player)
 		{
 			this.RegisteredPlayers.Add(player);
+		}
+
+		public void RegisterLoot(LootItem lootItem)
+		{
+			this.LootItems.Add(lootItem);
 		}
 
 		public GStruct269<ItemAddress> ToItemAddress(GClass1284 descriptor)
@@ -46,8 +53,12 @@ namespace EFT
 		public SpeakerManager SpeakerManager { get; set; }
 	}
 
-	public class LootItem
+	/// <summary>
+	/// An item lying in the world.
+	/// </summary>
+	public class LootItem : MonoBehaviour
 	{
+		public Item Item { get; set; }
 	}
 
 	public class StationaryWeapon

@@ -1,5 +1,7 @@
+using System.Collections;
 using Comfort.Common;
 using EFT.InventoryLogic;
+using UnityEngine;
 
 namespace EFT
 {
@@ -19,19 +21,58 @@ namespace EFT
 				return item;
 			}
 
+			/// <summary>
+			/// A magazine check in progress on the player that holds the magazine: it succeeds once its
+			/// time has passed, or fails when stopped before.
+			/// </summary>
 			public class Class723
 			{
 				public Class723(GClass2026 magazine, float speed, Callback callback)
 				{
+					this.gclass2026_0 = magazine;
+					this.float_0 = Time.time + speed;
+					this.callback_0 = callback;
+					((Player.PlayerInventoryController)GClass1855.GetOwner(magazine.Parent)).player_0.StartCoroutine(this.method_0());
 				}
 
 				public void Proceed()
 				{
+					this.method_1("Magazine check stopped");
 				}
 
 				public void TryProceedForItem(GClass2026 magazine)
 				{
+					if (magazine == this.gclass2026_0)
+					{
+						this.Proceed();
+					}
 				}
+
+				private IEnumerator method_0()
+				{
+					while (this.callback_0 != null && Time.time < this.float_0)
+					{
+						yield return null;
+					}
+					this.method_1(null);
+				}
+
+				private void method_1(string error)
+				{
+					Callback callback = this.callback_0;
+					if (callback == null)
+					{
+						return;
+					}
+					this.callback_0 = null;
+					callback(new Result<object>(null, error));
+				}
+
+				private readonly GClass2026 gclass2026_0;
+
+				private readonly float float_0;
+
+				private Callback callback_0;
 			}
 
 			public class Class732
@@ -44,8 +85,16 @@ namespace EFT
 
 				public float speed;
 
+				/// <summary>
+				/// The check has ended; only one that ran its time marks the magazine checked.
+				/// </summary>
 				public void method_0(IResult result)
 				{
+					GClass1855.GetOwner(this.magazine.Parent).RaiseInventoryCheckMagazine(this.magazine, this.speed, false);
+					if (result.Succeed)
+					{
+						this.playerInventoryController_0.StrictCheckMagazine(this.magazine, true, 0, this.notify, true);
+					}
 				}
 			}
 
@@ -55,6 +104,7 @@ namespace EFT
 
 				public void method_0(IResult result)
 				{
+					this.callback(result);
 				}
 			}
 		}

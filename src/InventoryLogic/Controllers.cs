@@ -14,9 +14,27 @@ public class GClass1855
 
 public class GClass2088
 {
-	public static IEnumerable<Item> GetAllItemsFromCollection(IContainerCollection collection, object filter)
+	/// <summary>
+	/// Every item in the collection's slots and, depth first, in the items they hold, that the filter
+	/// (if any) accepts.
+	/// </summary>
+	public static IEnumerable<Item> GetAllItemsFromCollection(IContainerCollection collection, Func<Item, bool> filter)
 	{
-		return default;
+		foreach (Item item in ((CompoundItem)collection).Slots.SelectMany((Slot slot) => slot.Items))
+		{
+			if (filter == null || filter(item))
+			{
+				yield return item;
+			}
+			IContainerCollection inner = item as IContainerCollection;
+			if (inner != null)
+			{
+				foreach (Item child in GClass2088.GetAllItemsFromCollection(inner, filter))
+				{
+					yield return child;
+				}
+			}
+		}
 	}
 }
 
@@ -75,10 +93,19 @@ public class GClass2097 : IItemOwner
 		this.OnCheckMagazine?.Invoke(magazine, speed, status);
 	}
 
+	/// <summary>
+	/// An item may go where it stays with this owner; another controller's inventory must not be blocked.
+	/// </summary>
 	public bool CheckTransferOwners(Item item, ItemAddress to, out GClass2458 error)
 	{
 		error = null;
-		return default;
+		GClass2100 owner = (to != null) ? (to.GetOwnerOrNull() as GClass2100) : null;
+		if (owner == null || owner == this || !owner.IsInventoryBlocked())
+		{
+			return true;
+		}
+		error = new GClass2530("Inventory " + owner.ID + " is blocked");
+		return false;
 	}
 }
 
@@ -104,7 +131,13 @@ public class GEventArgs17
 {
 	public GEventArgs17(Item item, CommandStatus status)
 	{
+		this.Item = item;
+		this.Status = status;
 	}
+
+	public readonly Item Item;
+
+	public readonly CommandStatus Status;
 }
 
 public interface Interface8

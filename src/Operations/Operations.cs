@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Comfort.Common;
 using EFT;
 using EFT.InventoryLogic;
 using UnityEngine;
@@ -14,6 +15,15 @@ public class Class1773 : GClass2197
 	public readonly Player Player;
 
 	public readonly bool DownDirection;
+
+	/// <summary>
+	/// The item leaves the inventory and lies as loot where the player stands.
+	/// </summary>
+	public override GClass2458 Run()
+	{
+		this.method_0((this.Player != null) ? this.Player.Transform.position : default(Vector3), Quaternion.identity);
+		return null;
+	}
 }
 
 public class Class1774 : GClass2198
@@ -62,6 +72,19 @@ public class GClass2164 : GInterface235
 			((Slot)this.To.Container).Add(this.Item);
 		}
 		return null;
+	}
+
+	/// <summary>
+	/// The item leaves its container and lies in the world at the place given, as loot.
+	/// </summary>
+	protected void method_0(Vector3 position, Quaternion rotation)
+	{
+		((Slot)this.Item.Parent.Container).RemoveItem();
+		LootItem lootItem = new GameObject().AddComponent<LootItem>();
+		lootItem.Item = this.Item;
+		lootItem.transform.position = position;
+		lootItem.transform.rotation = rotation;
+		Singleton<GameWorld>.Instance.RegisterLoot(lootItem);
 	}
 }
 
@@ -145,6 +168,22 @@ public class GClass2170 : GClass2164
 	public readonly int SkillLevel;
 
 	public readonly Profile Profile;
+
+	/// <summary>
+	/// A checked magazine is recorded with its level; an unchecked one is forgotten.
+	/// </summary>
+	public override GClass2458 Run()
+	{
+		if (this.CheckStatus)
+		{
+			this.Profile.CheckedMagazines[this.Item.Id] = this.SkillLevel;
+		}
+		else
+		{
+			this.Profile.CheckedMagazines.Remove(this.Item.Id);
+		}
+		return null;
+	}
 }
 
 public class GClass2171 : GClass2164
@@ -368,6 +407,12 @@ public class GClass2191 : GClass2164
 	public readonly Player Player;
 
 	public readonly float SetupTime;
+
+	public override GClass2458 Run()
+	{
+		this.method_0(this.Position, this.Rotation);
+		return null;
+	}
 }
 
 public class GClass2192 : GClass2164
