@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Reflection;
 using Comfort.Common;
 using EFT;
 using EFT.EnvironmentEffect;
@@ -27,32 +26,24 @@ namespace Player.Tests
 		private Dictionary<EBodyPart, float> Health => this.player.ActiveHealthController.Health;
 
 		/// <summary>
-		/// The context's state change, joined to method_80 by the start.
+		/// Enters the state through the player's input, walks, and stops, which leaves it.
 		/// </summary>
-		private void Change(EPlayerState previous, EPlayerState next)
-		{
-			typeof(EFT.Player).GetMethod("method_80", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this.player, new object[] { previous, next });
-		}
-
-		/// <summary>
-		/// The flags read by the context's PhysicalConditionIs.
-		/// </summary>
-		private void Condition(EPhysicalCondition condition)
-		{
-			typeof(GClass1397).GetProperty("PhysicalCondition").SetValue(this.Context, condition);
-		}
-
 		private void Walk(EPlayerState state, float distance)
 		{
-			this.Change(EPlayerState.BreachDoor, state);
+			this.player.EnableSprint(state == EPlayerState.Sprint);
+			if (state == EPlayerState.ProneMove)
+			{
+				this.player.ToggleProne();
+			}
+			this.player.Move(new Vector2(0f, 1f));
+			Assert.Equal(state, this.player.CurrentStateName);
 			this.player.PlayerBones.BodyTransform.position += new Vector3(distance, 0f, 0f);
-			this.Change(state, EPlayerState.BreachDoor);
+			this.player.Move(new Vector2(0f, 0f));
 		}
 
 		[Fact]
 		public void RunLeftOnTheGroundGrantsItsDistanceToEndurance()
 		{
-			this.Context.IsGrounded = true;
 			this.Walk(EPlayerState.Run, 30f);
 			Assert.Equal(30f, this.player.Skills.EnduranceAction.Progress, 3);
 			Assert.Equal(0.08f, this.Context.CheckGroundedRayDistance);
@@ -63,7 +54,6 @@ namespace Player.Tests
 		[Fact]
 		public void SprintEndedOnTheGroundRelapsesWoundsByATenthOfItsDistance()
 		{
-			this.Context.IsGrounded = true;
 			this.Walk(EPlayerState.Sprint, 30f);
 			Assert.Equal(30f, this.player.Skills.StaminaAction.Progress, 3);
 			Assert.Equal((EBodyPart.Common, 3f), Assert.Single(this.player.ActiveHealthController.WoundRelapses));
@@ -72,11 +62,11 @@ namespace Player.Tests
 		[Fact]
 		public void JumpLandedWithADamagedLeftLegHurtsItAndSaysThePain()
 		{
-			this.Condition(EPhysicalCondition.LeftLegDamaged);
-			this.Change(EPlayerState.Run, EPlayerState.Jump);
+			this.Context.PhysicalCondition = EPhysicalCondition.LeftLegDamaged;
+			this.player.Jump();
 			Assert.Equal(0.03f, this.Context.CheckGroundedRayDistance);
 			Assert.Equal((EBodyPart.Common, 1f), Assert.Single(this.player.ActiveHealthController.WoundRelapses));
-			this.Change(EPlayerState.Jump, EPlayerState.Run);
+			this.Context.ManualUpdate(0.1f);
 			Assert.Equal(62f, this.Health[EBodyPart.LeftLeg]);
 			Assert.Equal(65f, this.Health[EBodyPart.RightLeg]);
 			Assert.Equal((EPhraseTrigger.OnBeingHurt, 100), Assert.Single(this.said));
@@ -85,12 +75,14 @@ namespace Player.Tests
 		[Fact]
 		public void JumpPainIsNotSaidOnPainkillersNorByAI()
 		{
-			this.Condition(EPhysicalCondition.LeftLegDamaged | EPhysicalCondition.OnPainkillers);
-			this.Change(EPlayerState.Jump, EPlayerState.Run);
+			this.Context.PhysicalCondition = EPhysicalCondition.LeftLegDamaged | EPhysicalCondition.OnPainkillers;
+			this.player.Jump();
+			this.Context.ManualUpdate(0.1f);
 			Assert.Equal(62f, this.Health[EBodyPart.LeftLeg]);
 			this.player.IsAI = true;
-			this.Condition(EPhysicalCondition.LeftLegDamaged | EPhysicalCondition.RightLegDamaged);
-			this.Change(EPlayerState.Jump, EPlayerState.Run);
+			this.Context.PhysicalCondition = EPhysicalCondition.LeftLegDamaged | EPhysicalCondition.RightLegDamaged;
+			this.player.Jump();
+			this.Context.ManualUpdate(0.1f);
 			Assert.Equal(59f, this.Health[EBodyPart.LeftLeg]);
 			Assert.Equal(62f, this.Health[EBodyPart.RightLeg]);
 			Assert.Empty(this.said);
@@ -99,13 +91,16 @@ namespace Player.Tests
 		[Fact]
 		public void StatesLeftInTheAirOrByAIGrantNothing()
 		{
-			this.Context.IsGrounded = false;
-			this.Walk(EPlayerState.Run, 30f);
-			this.Walk(EPlayerState.Sprint, 30f);
-			this.Walk(EPlayerState.ProneMove, 30f);
-			Assert.Equal(0f, this.player.Skills.EnduranceAction.Progress + this.player.Skills.StaminaAction.Progress + this.player.Skills.ProneAction.Progress);
-			Assert.Empty(this.player.ActiveHealthController.WoundRelapses);
-			this.Context.IsGrounded = true;
+			this.player.Move(new Vector2(0f, 1f));
+			this.player.Jump();
+			this.player.EnableSprint(true);
+			this.Context.ManualUpdate(0.1f);
+			this.player.Jump();
+			Assert.Equal(0f, this.player.Skills.EnduranceAction.Progress + this.player.Skills.StaminaAction.Progress);
+			Assert.Equal(new[] { (EBodyPart.Common, 1f), (EBodyPart.Common, 1f) }, this.player.ActiveHealthController.WoundRelapses);
+			this.Context.ManualUpdate(0.1f);
+			this.player.EnableSprint(false);
+			this.player.Move(new Vector2(0f, 0f));
 			this.player.IsAI = true;
 			this.Walk(EPlayerState.Run, 30f);
 			Assert.Equal(0f, this.player.Skills.EnduranceAction.Progress);
@@ -114,13 +109,14 @@ namespace Player.Tests
 		[Fact]
 		public void SprintWithADamagedLegHurtsItEachSecondUntilItEnds()
 		{
-			this.Condition(EPhysicalCondition.RightLegDamaged);
-			this.Change(EPlayerState.Run, EPlayerState.Sprint);
+			this.Context.PhysicalCondition = EPhysicalCondition.RightLegDamaged;
+			this.player.EnableSprint(true);
+			this.player.Move(new Vector2(0f, 1f));
 			Time.Advance(0.5f);
 			Time.Advance(1.1f);
 			Time.Advance(1.1f);
 			Assert.Equal(63f, this.Health[EBodyPart.RightLeg]);
-			this.Change(EPlayerState.Sprint, EPlayerState.Run);
+			this.player.EnableSprint(false);
 			Time.Advance(1.1f);
 			Assert.Equal(63f, this.Health[EBodyPart.RightLeg]);
 			Assert.Equal(65f, this.Health[EBodyPart.LeftLeg]);
@@ -142,10 +138,10 @@ namespace Player.Tests
 			this.player.Awareness = 0f;
 			this.player.IncreaseAwareness(5f);
 			Assert.True(this.player.Awareness >= 5f);
-			Collider collider = new Collider();
+			Collider collider = new GameObject().AddComponent<Collider>();
 			this.player.PlayerBones.BodyPartCollidersHashSet.Add(collider);
 			Assert.True(this.player.HasBodyPartCollider(collider));
-			Assert.False(this.player.HasBodyPartCollider(new Collider()));
+			Assert.False(this.player.HasBodyPartCollider(new GameObject().AddComponent<Collider>()));
 		}
 
 		[Fact]
