@@ -5,6 +5,8 @@ namespace EFT
 	public enum CommandStatus
 	{
 		Begin,
+		Succeed,
+		Failed,
 	}
 
 	public enum EDoorState

@@ -170,7 +170,7 @@ public class GClass2100 : GClass2097
 
 	public virtual bool CheckItemAction(Item item, ItemAddress location)
 	{
-		return default;
+		return !this.Locked;
 	}
 
 	public bool IsInventoryBlocked()

@@ -34,7 +34,7 @@ public interface GInterface94
 {
 }
 
-public interface GInterface95
+public interface GInterface95 : GInterface93
 {
 }
 
@@ -42,35 +42,35 @@ public interface GInterface96
 {
 }
 
-public interface GInterface97
+public interface GInterface97 : GInterface93
 {
 }
 
-public interface GInterface98
+public interface GInterface98 : GInterface93
 {
 }
 
-public interface GInterface99
+public interface GInterface99 : GInterface93
 {
 }
 
-public interface GInterface100
+public interface GInterface100 : GInterface93
 {
 }
 
-public interface GInterface101
+public interface GInterface101 : GInterface93
 {
 }
 
-public interface GInterface104
+public interface GInterface104 : GInterface93
 {
 }
 
-public interface GInterface105
+public interface GInterface105 : GInterface93
 {
 }
 
-public interface GInterface106
+public interface GInterface106 : GInterface93
 {
 }
 

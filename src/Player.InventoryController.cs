@@ -55,6 +55,7 @@ namespace EFT
 
 				public void method_0(IResult result)
 				{
+					this.callback(result);
 				}
 			}
 		}

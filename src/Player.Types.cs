@@ -48,7 +48,19 @@ namespace EFT
 		{
 			public GClass1370(GClass2120 discardResult, GClass2079 grenade, Player player, bool lowThrow)
 			{
+				this.DiscardResult = discardResult;
+				this.Grenade = grenade;
+				this.Player = player;
+				this.LowThrow = lowThrow;
 			}
+
+			public readonly GClass2120 DiscardResult;
+
+			public readonly GClass2079 Grenade;
+
+			public readonly Player Player;
+
+			public readonly bool LowThrow;
 		}
 
 		public class GClass1371<T>

@@ -16,7 +16,7 @@ public class GClass2088
 {
 	public static IEnumerable<Item> GetAllItemsFromCollection(IContainerCollection collection, object filter)
 	{
-		return default;
+		return ((CompoundItem)collection).Slots.SelectMany((Slot slot) => slot.Items).SelectMany((Item item) => new Item[] { item }.Concat((item is IContainerCollection) ? GClass2088.GetAllItemsFromCollection((IContainerCollection)item, filter) : new Item[0]));
 	}
 }
 
@@ -77,8 +77,9 @@ public class GClass2097 : IItemOwner
 
 	public bool CheckTransferOwners(Item item, ItemAddress to, out GClass2458 error)
 	{
-		error = null;
-		return default;
+		IItemOwner owner = (to != null) ? to.GetOwnerOrNull() : null;
+		error = (owner == null || owner == this) ? null : new GClass2530("Item " + item + " belongs to another owner");
+		return error == null;
 	}
 }
 
@@ -104,7 +105,13 @@ public class GEventArgs17
 {
 	public GEventArgs17(Item item, CommandStatus status)
 	{
+		this.Item = item;
+		this.Status = status;
 	}
+
+	public readonly Item Item;
+
+	public readonly CommandStatus Status;
 }
 
 public interface Interface8

@@ -11,8 +11,20 @@ public class GClass2112
 		return foldable != null && !foldable.BlockFolding;
 	}
 
+	/// <summary>
+	/// Takes the item out of the controller's inventory, unless simulated. Without ignoring
+	/// restrictions, only an item the controller may throw is discarded.
+	/// </summary>
 	public static GStruct268<GClass2120> Discard(Item item, GClass2100 controller, bool simulate, bool ignoreRestrictions)
 	{
-		return default;
+		if (!ignoreRestrictions && !controller.CanThrow(item))
+		{
+			return new GClass2530("Can't discard item: " + item);
+		}
+		if (!simulate)
+		{
+			((Slot)item.Parent.Container).RemoveItem();
+		}
+		return new GClass2120();
 	}
 }

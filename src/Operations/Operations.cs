@@ -14,6 +14,12 @@ public class Class1773 : GClass2197
 	public readonly Player Player;
 
 	public readonly bool DownDirection;
+
+	public override GClass2458 Run()
+	{
+		((Slot)this.Item.Parent.Container).RemoveItem();
+		return null;
+	}
 }
 
 public class Class1774 : GClass2198
