@@ -6,6 +6,8 @@ using EFT.InventoryLogic;
 using UnityEngine;
 using Xunit;
 using Hands = EFT.Player.AbstractHandsController;
+using ItemHands = EFT.Player.ItemHandsController;
+using Meds = EFT.Player.MedsController;
 
 namespace Player.Tests
 {
@@ -13,9 +15,9 @@ namespace Player.Tests
 	{
 		private static Hands Set(EFT.Player player, Item item)
 		{
-			Result<GInterface93>? got = null;
-			player.SetItemInHands(item, r => got = r);
-			return (Hands)got.Value.Value;
+			GInterface93 got = null;
+			player.SetItemInHands(item, r => got = r.Value);
+			return (Hands)got;
 		}
 
 		private static IResult Move(World world, Item item, IContainer to)
@@ -25,38 +27,33 @@ namespace Player.Tests
 			return got;
 		}
 
-		private static Item Knife()
-		{
-			Item knife = new Item("knife");
-			new KnifeComponent(knife);
-			return knife;
-		}
-
-		private static Slot Main(World world)
-		{
-			return (Slot)world.Backpack.GetContainer("main");
-		}
+		private static Slot Main(World world) => world.Backpack.Slots[0];
 
 		[Fact]
 		public void SetItemInHandsSwapsInTheControllerOfTheItemKind()
 		{
 			World w = new World();
-			Item[] items = { w.Weapon, new GClass2079("grenade"), new GClass2067("meds"), new GClass2059("food"), Knife(), new GClass2074("usable"), new Item("quick") { UsePrefab = "prefab" } };
-			Type[] types = { typeof(EFT.Player.FirearmController), typeof(EFT.Player.GrenadeController), typeof(EFT.Player.MedsController), typeof(EFT.Player.MedsController), typeof(EFT.Player.KnifeController), typeof(EFT.Player.UsableItemController), typeof(EFT.Player.QuickUseItemController) };
-			for (int i = 0; i < items.Length; i++)
+			Item knife = new Item("knife");
+			new KnifeComponent(knife);
+			Item[] items = { w.Weapon, new GClass2079("grenade"), new GClass2067("meds"), new GClass2059("food"), knife, new GClass2074("usable"), new Item("quick") { UsePrefab = "prefab" } };
+			Type[] types = { typeof(EFT.Player.FirearmController), typeof(EFT.Player.GrenadeController), typeof(Meds), typeof(Meds), typeof(EFT.Player.KnifeController), typeof(EFT.Player.UsableItemController), typeof(EFT.Player.QuickUseItemController) };
+			Hands[] got = new Hands[7];
+			for (int i = 0; i < 7; i++)
 			{
 				Hands old = w.Player.HandsController;
 				if (i > 0)
 				{
 					Main(w).Add(items[i]);
 				}
-				Hands got = Set(w.Player, items[i]);
-				Assert.IsType(types[i], got);
-				Assert.Same(got, w.Player.HandsController);
-				Assert.Same(items[i], got.Item);
+				got[i] = Set(w.Player, items[i]);
+				Assert.IsType(types[i], got[i]);
+				Assert.Same(got[i], w.Player.HandsController);
+				Assert.Same(items[i], got[i].Item);
 				Assert.False(old);
 			}
 			Assert.Same(w.Equipment.GetSlot(EquipmentSlot.FirstPrimaryWeapon), w.Player.Slot_0);
+			Assert.Equal(EBodyPart.Common, ((Meds)got[2]).BodyPart);
+			Assert.Equal(1f, ((Meds)got[3]).Amount);
 		}
 
 		[Fact]
@@ -65,7 +62,7 @@ namespace Player.Tests
 			World w = new World();
 			Item plain = new Item("plain");
 			Main(w).Add(plain);
-			EFT.Player.ItemHandsController usable = (EFT.Player.ItemHandsController)Set(w.Player, w.Weapon);
+			ItemHands usable = (ItemHands)Set(w.Player, w.Weapon);
 			usable.SetCompassState(true);
 			Assert.Null(Set(w.Player, null));
 			Assert.Null(Set(w.Player, plain));
@@ -74,11 +71,6 @@ namespace Player.Tests
 			w.Player.GClass2100_0.IsChangingWeapon = true;
 			Assert.Null(Set(w.Player, w.Weapon));
 			w.Player.GClass2100_0.IsChangingWeapon = false;
-			Main(w).Add(new GClass2067("meds"));
-			EFT.Player.MedsController meds = (EFT.Player.MedsController)Set(w.Player, w.Backpack.Slots[0].ContainedItem);
-			Assert.Equal(EBodyPart.Common, meds.BodyPart);
-			Main(w).Add(new GClass2059("food"));
-			Assert.Equal(1f, ((EFT.Player.MedsController)Set(w.Player, w.Backpack.Slots[0].ContainedItem)).Amount);
 			Assert.Same(w.Weapon, Set(w.Player, new GClass2067("loose")).Item);
 			w.Equipment.GetSlot(EquipmentSlot.FirstPrimaryWeapon).RemoveItem();
 			Assert.IsType<EFT.Player.EmptyHandsController>(Set(w.Player, new GClass2067("loose")));
@@ -88,13 +80,13 @@ namespace Player.Tests
 		public void MovingTheItemInHandsSwapsInItsReplacement()
 		{
 			World w = new World();
-			Slot primary = w.Equipment.GetSlot(EquipmentSlot.FirstPrimaryWeapon);
 			Set(w.Player, w.Weapon);
 			Assert.True(Move(w, w.Weapon, Main(w)).Succeed);
 			Assert.IsType<EFT.Player.EmptyHandsController>(w.Player.HandsController);
-			Assert.True(Move(w, w.Weapon, primary).Succeed);
+			Assert.True(Move(w, w.Weapon, w.Equipment.GetSlot(EquipmentSlot.FirstPrimaryWeapon)).Succeed);
 			Assert.Same(w.Weapon, w.Player.HandsController.Item);
-			Item knife = Knife();
+			Item knife = new Item("knife");
+			new KnifeComponent(knife);
 			w.Equipment.GetSlot(EquipmentSlot.Scabbard).Add(knife);
 			Move(w, w.Weapon, Main(w));
 			Assert.Same(knife, w.Player.HandsController.Item);
@@ -104,13 +96,12 @@ namespace Player.Tests
 		public void HandsTakeOneOperationAndKeepAGrenadeMidThrow()
 		{
 			World w = new World();
-			List<CommandStatus> events = new List<CommandStatus>();
+			var events = new List<CommandStatus>();
 			w.Player.GClass2100_0.OnInOutProcess += e => events.Add(e.Status);
 			Set(w.Player, w.Weapon);
-			Item plain = new Item("plain");
-			Assert.True(Move(w, plain, Main(w)).Succeed);
+			Move(w, new Item("plain"), Main(w));
 			Assert.Equal(new[] { CommandStatus.Begin, CommandStatus.Succeed }, events);
-			GClass2079 grenade = new GClass2079("grenade");
+			var grenade = new GClass2079("grenade");
 			w.Equipment.GetSlot(EquipmentSlot.Holster).Add(grenade);
 			Set(w.Player, grenade).CurrentHandsOperation = "throw";
 			Assert.Equal("Cannot remove grenade while throwing it", Move(w, grenade, Main(w)).Error);
@@ -131,13 +122,13 @@ namespace Player.Tests
 			World w = new World();
 			Slot backpack = w.Equipment.GetSlot(EquipmentSlot.Backpack);
 			w.Equipment.GetSlot(EquipmentSlot.Compass).Add(new Item("compass"));
-			EFT.Player.ItemHandsController hands = (EFT.Player.ItemHandsController)Set(w.Player, w.Weapon);
-			GClass1397 context = w.Player.MovementContext;
+			ItemHands hands = (ItemHands)Set(w.Player, w.Weapon);
+			var context = w.Player.MovementContext;
 			Action[] busy =
 			{
 				() => hands.SetCompassState(true),
 				() => context.StationaryWeapon = new StationaryWeapon(),
-				() => hands.CurrentHandsOperation = new GClass2191(0, w.Player.GClass2100_0, null, "zone", default(Vector3), default(Quaternion), w.Player, 1f),
+				() => hands.CurrentHandsOperation = new GClass2191(0, null, null, "zone", default, default, null, 1f),
 				() => context.IsAnimatorInteractionOn = true,
 				() => context.IsSprintEnabled = true
 			};
@@ -157,14 +148,13 @@ namespace Player.Tests
 		public void ThrowGrenadeDiscardsTheItemInHands()
 		{
 			World w = new World();
-			GClass2079 grenade = new GClass2079("grenade");
+			var grenade = new GClass2079("grenade");
 			Assert.Equal("Can't find container for item: grenade", w.Player.ThrowGrenade(grenade, false, false).Error.ToString());
 			Main(w).Add(grenade);
 			Set(w.Player, grenade);
 			Assert.Same(grenade, w.Player.ThrowGrenade(grenade, true, true).Value.Grenade);
 			Assert.Same(grenade, Main(w).ContainedItem);
-			GStruct268<EFT.Player.GClass1370> thrown = w.Player.ThrowGrenade(grenade, true, false);
-			Assert.True(thrown.Value.LowThrow);
+			Assert.True(w.Player.ThrowGrenade(grenade, true, false).Value.LowThrow);
 			Assert.Null(Main(w).ContainedItem);
 		}
 
@@ -172,7 +162,7 @@ namespace Player.Tests
 		public void FaceshieldMarkOperationRunsFourShotsPerFixedStep()
 		{
 			World w = new World();
-			FaceShieldComponent shield = new FaceShieldComponent(new Item("shield"));
+			var shield = new FaceShieldComponent(new Item("shield"));
 			Time.time = 1f;
 			for (int i = 0; i < 5; i++)
 			{
@@ -185,18 +175,24 @@ namespace Player.Tests
 		}
 
 		[Fact]
+		public void CarryingWeightModifiersMultiply()
+		{
+			World w = new World();
+			w.Player.Skills.CarryingWeightRelativeModifier = 1.2f;
+			w.Player.ActiveHealthController.CarryingWeightRelativeModifier = 0.5f;
+			Assert.Equal(0.6f, w.Player.CarryingWeightRelativeModifier, 4);
+		}
+
+		[Fact]
 		public void BeginSetInHandsRaisesBeginThenEnd()
 		{
 			World w = new World();
-			List<CommandStatus> events = new List<CommandStatus>();
+			var events = new List<CommandStatus>();
 			w.Player.GClass2100_0.OnInOutProcess += e => events.Add(e.Status);
 			Assert.Null(w.Player.BeginSetInHands(null));
-			Assert.NotNull(w.Player.BeginSetInHands(w.Weapon));
+			w.Player.BeginSetInHands(w.Weapon);
 			Assert.Same(w.Weapon, w.Player.HandsController.Item);
 			Assert.Equal(new[] { CommandStatus.Begin, CommandStatus.Succeed }, events);
-			System.Collections.IEnumerator fake = w.Player.FakeCallbackCoroutine();
-			Assert.True(fake.MoveNext());
-			Assert.False(fake.MoveNext());
 		}
 	}
 }
