@@ -19,7 +19,32 @@ public class GClass1397
 
 	private float float_0;
 
-	public EPhysicalCondition PhysicalCondition;
+	public event Action<EPhysicalCondition, EPhysicalCondition> OnPhysicalConditionChanged;
+
+	private EPhysicalCondition ephysicalCondition_0;
+
+	/// <summary>
+	/// Each condition that comes or goes is reported with the full set that follows.
+	/// </summary>
+	public EPhysicalCondition PhysicalCondition
+	{
+		get
+		{
+			return this.ephysicalCondition_0;
+		}
+		set
+		{
+			EPhysicalCondition changed = this.ephysicalCondition_0 ^ value;
+			this.ephysicalCondition_0 = value;
+			foreach (EPhysicalCondition condition in Enum.GetValues(typeof(EPhysicalCondition)))
+			{
+				if ((changed & condition) != (EPhysicalCondition)0 && this.OnPhysicalConditionChanged != null)
+				{
+					this.OnPhysicalConditionChanged(condition, value);
+				}
+			}
+		}
+	}
 
 	public static GClass1397 Create(Player player, Func<GInterface9> animatorGetter, Func<GInterface24> characterControllerGetter, LayerMask movementMask)
 	{
@@ -39,6 +64,7 @@ public class GClass1397
 	{
 		this.OnStateChanged = null;
 		this.OnGrounded = null;
+		this.OnPhysicalConditionChanged = null;
 		this.dictionary_0.Clear();
 	}
 

@@ -151,48 +151,34 @@ public class GClass2100 : GClass2097
 	}
 
 	/// <summary>
-	/// An operation on an item first lets the item out of where it is (OutProcess), then does its work,
-	/// then lets a moved item in at its destination (InProcess); the callback gets the first failure.
+	/// Before an operation on an item finishes, the item is let out of where it is (OutProcess) and, when
+	/// it moves, in at its destination (InProcess); then the operation does its work. The callback gets
+	/// the first failure.
 	/// </summary>
 	public void Execute(GClass2164 operation, Callback callback)
 	{
-		if (callback == null)
+		Callback finish = delegate(IResult result)
 		{
-			callback = delegate(IResult result)
+			GClass2458 error = result.Failed ? null : operation.Run();
+			if (callback != null)
 			{
-			};
-		}
+				callback(error != null ? new Result<object>(null, error.ToString()) : result);
+			}
+		};
 		Item item = operation.Item;
 		if (item == null)
 		{
-			GClass2458 error = operation.Run();
-			if (error != null)
-			{
-				callback.Fail(error.ToString());
-				return;
-			}
-			callback.Succeed();
+			finish.Succeed();
 			return;
 		}
 		this.OutProcess(this, item, item.Parent, operation.To, operation, delegate(IResult outResult)
 		{
-			if (outResult.Failed)
+			if (outResult.Failed || operation.To == null)
 			{
-				callback(outResult);
+				finish(outResult);
 				return;
 			}
-			GClass2458 error = operation.Run();
-			if (error != null)
-			{
-				callback.Fail(error.ToString());
-				return;
-			}
-			if (operation.To == null)
-			{
-				callback.Succeed();
-				return;
-			}
-			this.InProcess(this, item, operation.To, true, operation, callback);
+			this.InProcess(this, item, operation.To, true, operation, finish);
 		});
 	}
 

@@ -265,7 +265,7 @@ namespace EFT
             }
             set
             {
-                this.vector2_1 = value;
+                this.vector2_0 = value;
             }
         }
 

@@ -138,10 +138,18 @@ namespace EFT
 				controller.func_0 = (RaycastHit hit) => !controller.IsOwnPlayerHit(hit);
 				controller._controllerObject.AddComponent<WeaponSoundPlayer>();
 				player.Skills.OnSkillChanged += controller.OnSkillChanged;
+				player.MovementContext.OnPhysicalConditionChanged += controller.OnPhysicalConditionChanged;
 				controller.WeaponModified();
 				controller.InitWeaponSoundPlayer();
 				controller.SyncWithCharacterSkills();
 				return Task.CompletedTask;
+			}
+
+			public override void Destroy()
+			{
+				this._player.Skills.OnSkillChanged -= this.OnSkillChanged;
+				this._player.MovementContext.OnPhysicalConditionChanged -= this.OnPhysicalConditionChanged;
+				base.Destroy();
 			}
 
 			/// <summary>

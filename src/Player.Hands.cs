@@ -102,7 +102,7 @@ namespace EFT
 				return this.CurrentHandsOperation == null;
 			}
 
-			public void Destroy()
+			public virtual void Destroy()
 			{
 				if (this._controllerObject)
 				{
