@@ -11,16 +11,21 @@ using Source = EFT.InventoryLogic.Weapon.EMalfunctionSource;
 
 namespace Player.Tests
 {
-	public class TestFirearmController : EFT.Player.FirearmController
-	{
-		public void Aim(bool value) => this.IsAiming = value;
-
-		public Dictionary<Type, EFT.Player.ItemHandsController.OperationFactoryDelegate> Factories() => this.GetOperationFactoryDelegates();
-	}
-
 	public class FirearmTests
 	{
-		private static TestFirearmController Make(World world) => EFT.Player.FirearmController.Create<TestFirearmController>(world.Player, world.Weapon);
+		/// <summary>
+		/// The weapon in hands, as SetItemInHands puts it there.
+		/// </summary>
+		private static EFT.Player.FirearmController Make(World world)
+		{
+			world.Player.SetItemInHands(world.Weapon, result => { });
+			return (EFT.Player.FirearmController)world.Player.HandsController;
+		}
+
+		/// <summary>
+		/// Aiming is set by the hands' own operations; the tests reach the protected setter.
+		/// </summary>
+		private static void Aim(EFT.Player.FirearmController controller, bool value) => typeof(EFT.Player.AbstractHandsController).GetProperty("IsAiming").SetValue(controller, value);
 
 		private static State Roll(World world, float ammoChance, bool hasAmmo, out Source source) => Make(world).GetMalfunctionState(new BulletClass("round") { MalfMisfireChance = ammoChance }, hasAmmo, false, false, 50f, 40f, out source);
 
@@ -71,15 +76,22 @@ namespace Player.Tests
 			world.Player.ErgonomicsPenalty = -0.5f;
 			controller.WeaponModified();
 			Assert.Equal(50f, controller.TotalErgonomics);
-			controller.Aim(true);
+			world.Player.Physical.HoldBreath(true);
+			Aim(controller, true);
 			Assert.Equal(0.4f, controller.AimingSensitivity, 4);
 			Assert.True(controller.gclass1392_0.IsAiming);
+			Assert.Equal(0.33f, world.Player.MovementContext.MaxSpeed, 4);
 			world.Player.ProceduralWeaponAnimation.CurrentAimingMod = new AimingMod { GetCurrentSensitivity = 0.6f };
 			controller.UpdateSensitivity();
 			Assert.Equal(0.3f, controller.AimingSensitivity, 4);
-			controller.Aim(false);
+			Aim(controller, false);
 			Assert.Equal(0.5f, controller.AimingSensitivity);
 			Assert.False(controller.gclass1392_0.IsAiming);
+			Assert.False(world.Player.Physical.HoldingBreath);
+			Assert.Equal(1f, world.Player.MovementContext.MaxSpeed);
+			world.Player.MovementContext.PhysicalCondition = EPhysicalCondition.LeftArmDamaged;
+			Assert.Equal(0f, controller.TotalErgonomics);
+			Assert.Equal(1f, controller.GetAnimatorFloatParam(FirearmsAnimator.RELOAD_SPEED));
 			world.Weapon.AimIndex.Value = 3;
 			world.Player.ProceduralWeaponAnimation.ScopeAimTransforms.AddRange(new Transform[2]);
 			controller.ValidateCurrentScopeIndex();
@@ -158,7 +170,8 @@ namespace Player.Tests
 			world.Player.PhraseSituation += (trigger, _) => phrase = trigger;
 			controller.ReloadMagNotFound();
 			Assert.Equal(EPhraseTrigger.NeedAmmo, phrase);
-			foreach (var pair in controller.Factories())
+			var factories = (Dictionary<Type, EFT.Player.ItemHandsController.OperationFactoryDelegate>)typeof(EFT.Player.FirearmController).GetMethod("GetOperationFactoryDelegates", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(controller, null);
+			foreach (var pair in factories)
 			{
 				var operation = (EFT.Player.FirearmController.GClass1333)pair.Value();
 				Assert.Equal(pair.Key, operation.GetType());
