@@ -23,7 +23,7 @@ public class GClass1464 : GClass1462
 
 public class SkillsClass
 {
-	public float CarryingWeightRelativeModifier { get; set; }
+	public float CarryingWeightRelativeModifier { get; set; } = 1f;
 
 	public float MagDrillsInventoryCheckSpeed { get; set; }
 
