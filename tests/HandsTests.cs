@@ -27,7 +27,7 @@ namespace Player.Tests
 			return got;
 		}
 
-		private static Slot Main(World world) => world.Backpack.Slots[0];
+		private static Slot Backpack(World world) => world.Backpack.Slots[0];
 
 		[Fact]
 		public void SetItemInHandsSwapsInTheControllerOfTheItemKind()
@@ -43,7 +43,7 @@ namespace Player.Tests
 				Hands old = w.Player.HandsController;
 				if (i > 0)
 				{
-					Main(w).Add(items[i]);
+					Backpack(w).Add(items[i]);
 				}
 				got[i] = Set(w.Player, items[i]);
 				Assert.IsType(types[i], got[i]);
@@ -61,7 +61,7 @@ namespace Player.Tests
 		{
 			World w = new World();
 			Item plain = new Item("plain");
-			Main(w).Add(plain);
+			Backpack(w).Add(plain);
 			ItemHands usable = (ItemHands)Set(w.Player, w.Weapon);
 			usable.SetCompassState(true);
 			Assert.Null(Set(w.Player, null));
@@ -81,14 +81,14 @@ namespace Player.Tests
 		{
 			World w = new World();
 			Set(w.Player, w.Weapon);
-			Assert.True(Move(w, w.Weapon, Main(w)).Succeed);
+			Assert.True(Move(w, w.Weapon, Backpack(w)).Succeed);
 			Assert.IsType<EFT.Player.EmptyHandsController>(w.Player.HandsController);
 			Assert.True(Move(w, w.Weapon, w.Equipment.GetSlot(EquipmentSlot.FirstPrimaryWeapon)).Succeed);
 			Assert.Same(w.Weapon, w.Player.HandsController.Item);
 			Item knife = new Item("knife");
 			new KnifeComponent(knife);
 			w.Equipment.GetSlot(EquipmentSlot.Scabbard).Add(knife);
-			Move(w, w.Weapon, Main(w));
+			Move(w, w.Weapon, Backpack(w));
 			Assert.Same(knife, w.Player.HandsController.Item);
 		}
 
@@ -99,12 +99,12 @@ namespace Player.Tests
 			var events = new List<CommandStatus>();
 			w.Player.GClass2100_0.OnInOutProcess += e => events.Add(e.Status);
 			Set(w.Player, w.Weapon);
-			Move(w, new Item("plain"), Main(w));
+			Move(w, new Item("plain"), Backpack(w));
 			Assert.Equal(new[] { CommandStatus.Begin, CommandStatus.Succeed }, events);
 			var grenade = new GClass2079("grenade");
 			w.Equipment.GetSlot(EquipmentSlot.Holster).Add(grenade);
 			Set(w.Player, grenade).CurrentHandsOperation = "throw";
-			Assert.Equal("Cannot remove grenade while throwing it", Move(w, grenade, Main(w)).Error);
+			Assert.Equal("Cannot remove grenade while throwing it", Move(w, grenade, Backpack(w)).Error);
 			Assert.Same(grenade, w.Player.HandsController.Item);
 		}
 
@@ -150,12 +150,12 @@ namespace Player.Tests
 			World w = new World();
 			var grenade = new GClass2079("grenade");
 			Assert.Equal("Can't find container for item: grenade", w.Player.ThrowGrenade(grenade, false, false).Error.ToString());
-			Main(w).Add(grenade);
+			Backpack(w).Add(grenade);
 			Set(w.Player, grenade);
 			Assert.Same(grenade, w.Player.ThrowGrenade(grenade, true, true).Value.Grenade);
-			Assert.Same(grenade, Main(w).ContainedItem);
+			Assert.Same(grenade, Backpack(w).ContainedItem);
 			Assert.True(w.Player.ThrowGrenade(grenade, true, false).Value.LowThrow);
-			Assert.Null(Main(w).ContainedItem);
+			Assert.Null(Backpack(w).ContainedItem);
 		}
 
 		[Fact]

@@ -33,13 +33,13 @@ namespace Player.Tests
 		}
 
 		[Fact]
-		public void TransactionRunsForTheLivingAndFailsForTheDead()
+		public async System.Threading.Tasks.Task TransactionRunsForTheLivingAndFailsForTheDead()
 		{
 			TogglableComponent light = this.Light();
-			Assert.True(this.C.TryRunNetworkTransaction(light.Set(true, true, false)).Result.Succeed);
+			Assert.True((await this.C.TryRunNetworkTransaction(light.Set(true, true, false))).Succeed);
 			Assert.True(light.On);
 			this.w.Player.ActiveHealthController.IsAlive = false;
-			Assert.Equal("Player is dead", this.C.TryRunNetworkTransaction(light.Set(false, true, false)).Result.Error);
+			Assert.Equal("Player is dead", (await this.C.TryRunNetworkTransaction(light.Set(false, true, false))).Error);
 			Assert.True(light.On);
 		}
 
