@@ -81,6 +81,7 @@ namespace Player.Tests
 			Assert.Equal(0.4f, controller.AimingSensitivity, 4);
 			Assert.True(controller.gclass1392_0.IsAiming);
 			Assert.Equal(0.33f, world.Player.MovementContext.MaxSpeed, 4);
+			Assert.Equal(controller.ErgonomicWeight, world.Player.Physical.AimWeight);
 			world.Player.ProceduralWeaponAnimation.CurrentAimingMod = new AimingMod { GetCurrentSensitivity = 0.6f };
 			controller.UpdateSensitivity();
 			Assert.Equal(0.3f, controller.AimingSensitivity, 4);
@@ -89,6 +90,7 @@ namespace Player.Tests
 			Assert.False(controller.gclass1392_0.IsAiming);
 			Assert.False(world.Player.Physical.HoldingBreath);
 			Assert.Equal(1f, world.Player.MovementContext.MaxSpeed);
+			Assert.Equal(0f, world.Player.Physical.AimWeight);
 			world.Player.MovementContext.PhysicalCondition = EPhysicalCondition.LeftArmDamaged;
 			Assert.Equal(0f, controller.TotalErgonomics);
 			Assert.Equal(1f, controller.GetAnimatorFloatParam(FirearmsAnimator.RELOAD_SPEED));

@@ -148,13 +148,16 @@ namespace Player.Tests
 		public void ThrowGrenadeDiscardsTheItemInHands()
 		{
 			World w = new World();
+			w.Player.Physical.LowThrowStaminaCost = 0.25f;
 			var grenade = new GClass2079("grenade");
 			Assert.Equal("Can't find container for item: grenade", w.Player.ThrowGrenade(grenade, false, false).Error.ToString());
 			Backpack(w).Add(grenade);
 			Set(w.Player, grenade);
 			Assert.Same(grenade, w.Player.ThrowGrenade(grenade, true, true).Value.Grenade);
 			Assert.Same(grenade, Backpack(w).ContainedItem);
+			Assert.Equal(1f, w.Player.Physical.Stamina);
 			Assert.True(w.Player.ThrowGrenade(grenade, true, false).Value.LowThrow);
+			Assert.Equal(0.75f, w.Player.Physical.Stamina);
 			Assert.Null(Backpack(w).ContainedItem);
 		}
 
