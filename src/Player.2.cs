@@ -23,25 +23,25 @@ namespace EFT
 			{
 				// Lock-free add: the swap is retried until no other thread changed the field in
 				// between, so concurrent subscriptions are never lost.
-				Action<float, float, int> action = this._statusChangedAction;
+				Action<float, float, int> action = this.action_0;
 				Action<float, float, int> action2;
 				do
 				{
 					action2 = action;
 					Action<float, float, int> value2 = (Action<float, float, int>)Delegate.Combine(action2, value);
-					action = Interlocked.CompareExchange(ref this._statusChangedAction, value2, action2);
+					action = Interlocked.CompareExchange(ref this.action_0, value2, action2);
 				}
 				while ((object)action != action2);
 			}
 			remove
 			{
-				Action<float, float, int> action = this._statusChangedAction;
+				Action<float, float, int> action = this.action_0;
 				Action<float, float, int> action2;
 				do
 				{
 					action2 = action;
 					Action<float, float, int> value2 = (Action<float, float, int>)Delegate.Remove(action2, value);
-					action = Interlocked.CompareExchange(ref this._statusChangedAction, value2, action2);
+					action = Interlocked.CompareExchange(ref this.action_0, value2, action2);
 				}
 				while ((object)action != action2);
 			}
@@ -51,25 +51,25 @@ namespace EFT
 		{
 			add
 			{
-				Action<SightComponent> action = this._sightChangedAction;
+				Action<SightComponent> action = this.action_1;
 				Action<SightComponent> action2;
 				do
 				{
 					action2 = action;
 					Action<SightComponent> value2 = (Action<SightComponent>)Delegate.Combine(action2, value);
-					action = Interlocked.CompareExchange(ref this._sightChangedAction, value2, action2);
+					action = Interlocked.CompareExchange(ref this.action_1, value2, action2);
 				}
 				while ((object)action != action2);
 			}
 			remove
 			{
-				Action<SightComponent> action = this._sightChangedAction;
+				Action<SightComponent> action = this.action_1;
 				Action<SightComponent> action2;
 				do
 				{
 					action2 = action;
 					Action<SightComponent> value2 = (Action<SightComponent>)Delegate.Remove(action2, value);
-					action = Interlocked.CompareExchange(ref this._sightChangedAction, value2, action2);
+					action = Interlocked.CompareExchange(ref this.action_1, value2, action2);
 				}
 				while ((object)action != action2);
 			}
@@ -176,11 +176,11 @@ namespace EFT
         {
             get
             {
-                return this._movementContext;
+                return this.gclass1397_0;
             }
             protected set
             {
-                this._movementContext = value;
+                this.gclass1397_0 = value;
             }
         }
 
@@ -402,7 +402,7 @@ namespace EFT
         {
             // Copying the field first means a handler removed between the null check and the call
             // cannot cause a null invocation.
-            Action<float, float, int> action = this._statusChangedAction;
+            Action<float, float, int> action = this.action_0;
             if (action == null)
             {
                 return;
@@ -413,7 +413,7 @@ namespace EFT
 
         public void RaiseSightChangedEvent(SightComponent sightComp)
         {
-            Action<SightComponent> action = this._sightChangedAction;
+            Action<SightComponent> action = this.action_1;
             if (action == null)
             {
                 return;
@@ -464,8 +464,8 @@ namespace EFT
         private void SetTilt(float dir)
         {
             // float_2 keeps the last requested tilt.
-            this._tiltValue = dir;
-            this.CurrentState.SetTilt(this._tiltValue);
+            this.float_2 = dir;
+            this.CurrentState.SetTilt(this.float_2);
         }
 
         /// <summary>
@@ -480,7 +480,7 @@ namespace EFT
             x *= HAND_ANIMATION_BLEND_THRESHOLD;
             this.CurrentState.SetTilt(this.MovementContext.Tilt + x);
             // Reads back the tilt the state now holds, not the requested sum.
-            this._tiltValue = this.MovementContext.Tilt;
+            this.float_2 = this.MovementContext.Tilt;
         }
 
         /// <summary>

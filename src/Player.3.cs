@@ -408,13 +408,13 @@ namespace EFT
 			// GClass2180 operations are excluded and always go through the hands controller.
 			if (!(operation is GClass2180) && this.Slot_0 == to.Container)
 			{
-				this._setInHandsCallback = @class.callback;
+				this.callback_0 = @class.callback;
 				this.TryProceed(item, new Callback<GInterface93>(@class.method_0), false);
 				return;
 			}
 			if ((item.Parent != to || operation is GClass2180) && this.HandsController.CanExecute(operation))
 			{
-				this._setInHandsCallback = @class.callback;
+				this.callback_0 = @class.callback;
 				this.GClass2100_0.RaiseInOutProcessEvents(new GEventArgs17(this.HandsController.Item, CommandStatus.Begin));
 				this.HandsController.Execute(operation, new Callback(@class.method_1));
 				return;
@@ -646,25 +646,25 @@ namespace EFT
 		{
 			add
 			{
-				Action<EPhraseTrigger, int> action = this._onPhraseSaid;
+				Action<EPhraseTrigger, int> action = this.action_11;
 				Action<EPhraseTrigger, int> action2;
 				do
 				{
 					action2 = action;
 					Action<EPhraseTrigger, int> value2 = (Action<EPhraseTrigger, int>)Delegate.Combine(action2, value);
-					action = Interlocked.CompareExchange<Action<EPhraseTrigger, int>>(ref this._onPhraseSaid, value2, action2);
+					action = Interlocked.CompareExchange<Action<EPhraseTrigger, int>>(ref this.action_11, value2, action2);
 				}
 				while (action != action2);
 			}
 			remove
 			{
-				Action<EPhraseTrigger, int> action = this._onPhraseSaid;
+				Action<EPhraseTrigger, int> action = this.action_11;
 				Action<EPhraseTrigger, int> action2;
 				do
 				{
 					action2 = action;
 					Action<EPhraseTrigger, int> value2 = (Action<EPhraseTrigger, int>)Delegate.Remove(action2, value);
-					action = Interlocked.CompareExchange<Action<EPhraseTrigger, int>>(ref this._onPhraseSaid, value2, action2);
+					action = Interlocked.CompareExchange<Action<EPhraseTrigger, int>>(ref this.action_11, value2, action2);
 				}
 				while (action != action2);
 			}
@@ -730,11 +730,11 @@ namespace EFT
 		{
 			get
 			{
-				return this._eventTranslator;
+				return this.genericEventTranslator_0;
 			}
 			private set
 			{
-				this._eventTranslator = value;
+				this.genericEventTranslator_0 = value;
 			}
 		}
 
@@ -742,11 +742,11 @@ namespace EFT
 		{
 			get
 			{
-				return this._nightVisionObserver;
+				return this.gclass1371_0;
 			}
 			protected set
 			{
-				this._nightVisionObserver = value;
+				this.gclass1371_0 = value;
 			}
 		}
 
@@ -754,11 +754,11 @@ namespace EFT
 		{
 			get
 			{
-				return this._thermalVisionObserver;
+				return this.gclass1371_1;
 			}
 			protected set
 			{
-				this._thermalVisionObserver = value;
+				this.gclass1371_1 = value;
 			}
 		}
 
@@ -766,11 +766,11 @@ namespace EFT
 		{
 			get
 			{
-				return this._faceShieldObserver;
+				return this.gclass1371_2;
 			}
 			protected set
 			{
-				this._faceShieldObserver = value;
+				this.gclass1371_2 = value;
 			}
 		}
 
@@ -778,11 +778,11 @@ namespace EFT
 		{
 			get
 			{
-				return this._secondaryFaceShieldObserver;
+				return this.gclass1371_3;
 			}
 			protected set
 			{
-				this._secondaryFaceShieldObserver = value;
+				this.gclass1371_3 = value;
 			}
 		}
 
@@ -790,11 +790,11 @@ namespace EFT
 		{
 			get
 			{
-				return this._locationId;
+				return this.string_0;
 			}
 			set
 			{
-				this._locationId = value;
+				this.string_0 = value;
 			}
 		}
 
@@ -802,11 +802,11 @@ namespace EFT
 		{
 			get
 			{
-				return this._spawnPoint;
+				return this.ispawnPoint_0;
 			}
 			set
 			{
-				this._spawnPoint = value;
+				this.ispawnPoint_0 = value;
 			}
 		}
 
@@ -826,11 +826,11 @@ namespace EFT
 		{
 			get
 			{
-				return this._interactableObject;
+				return this.interactableObject_0;
 			}
 			private set
 			{
-				this._interactableObject = value;
+				this.interactableObject_0 = value;
 			}
 		}
 
@@ -850,11 +850,11 @@ namespace EFT
 		{
 			get
 			{
-				return this._lookTargetPlayer;
+				return this.player_0;
 			}
 			private set
 			{
-				this._lookTargetPlayer = value;
+				this.player_0 = value;
 			}
 		}
 
@@ -862,11 +862,11 @@ namespace EFT
 		{
 			get
 			{
-				return this._placeItemTrigger;
+				return this.placeItemTrigger_0;
 			}
 			set
 			{
-				this._placeItemTrigger = value;
+				this.placeItemTrigger_0 = value;
 			}
 		}
 
@@ -874,11 +874,11 @@ namespace EFT
 		{
 			get
 			{
-				return this._exfiltrationPoint;
+				return this.exfiltrationPoint_0;
 			}
 			private set
 			{
-				this._exfiltrationPoint = value;
+				this.exfiltrationPoint_0 = value;
 			}
 		}
 

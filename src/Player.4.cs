@@ -183,18 +183,18 @@ namespace EFT
 
 		private void method_82()
 		{
-			this._grassConnector = base.gameObject.AddComponent<PlayerToGrassConnector>();
-			this._grassConnector.Init(this);
+			this.playerToGrassConnector_0 = base.gameObject.AddComponent<PlayerToGrassConnector>();
+			this.playerToGrassConnector_0.Init(this);
 		}
 
 		private void method_83()
 		{
-			if (this._grassConnector == null)
+			if (this.playerToGrassConnector_0 == null)
 			{
 				return;
 			}
-			this._grassConnector.Remove(this);
-			UnityEngine.Object.Destroy(this._grassConnector);
+			this.playerToGrassConnector_0.Remove(this);
+			UnityEngine.Object.Destroy(this.playerToGrassConnector_0);
 		}
 
 		[Obsolete("Use Player.Transform instead!", true)]

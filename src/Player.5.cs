@@ -437,7 +437,7 @@ namespace EFT
 
 			public void ReloadMagNotFound()
 			{
-				_player._onPhraseSaid?.Invoke(EPhraseTrigger.NeedAmmo, 5);
+				_player.action_11?.Invoke(EPhraseTrigger.NeedAmmo, 5);
 			}
 
 			/// <summary>

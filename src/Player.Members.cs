@@ -1,6 +1,9 @@
 using System;
+using Comfort.Common;
 using EFT.Animations;
+using EFT.Game.Spawning;
 using EFT.HealthSystem;
+using EFT.Interactive;
 using EFT.InventoryLogic;
 using UnityEngine;
 
@@ -55,6 +58,187 @@ namespace EFT
 		private GDelegate35 gdelegate35_0;
 
 		private AudioSource audioSource_0;
+
+		// The generated names under which the other parts reach fields that Player.cs declares.
+		private GClass1397 gclass1397_0
+		{
+			get
+			{
+				return this._movementContext;
+			}
+			set
+			{
+				this._movementContext = value;
+			}
+		}
+
+		private float float_2
+		{
+			get
+			{
+				return this._tiltValue;
+			}
+			set
+			{
+				this._tiltValue = value;
+			}
+		}
+
+		private GenericEventTranslator genericEventTranslator_0
+		{
+			get
+			{
+				return this._eventTranslator;
+			}
+			set
+			{
+				this._eventTranslator = value;
+			}
+		}
+
+		private Player.GClass1371<NightVisionComponent> gclass1371_0
+		{
+			get
+			{
+				return this._nightVisionObserver;
+			}
+			set
+			{
+				this._nightVisionObserver = value;
+			}
+		}
+
+		private Player.GClass1371<ThermalVisionComponent> gclass1371_1
+		{
+			get
+			{
+				return this._thermalVisionObserver;
+			}
+			set
+			{
+				this._thermalVisionObserver = value;
+			}
+		}
+
+		private Player.GClass1371<FaceShieldComponent> gclass1371_2
+		{
+			get
+			{
+				return this._faceShieldObserver;
+			}
+			set
+			{
+				this._faceShieldObserver = value;
+			}
+		}
+
+		private Player.GClass1371<FaceShieldComponent> gclass1371_3
+		{
+			get
+			{
+				return this._secondaryFaceShieldObserver;
+			}
+			set
+			{
+				this._secondaryFaceShieldObserver = value;
+			}
+		}
+
+		private string string_0
+		{
+			get
+			{
+				return this._locationId;
+			}
+			set
+			{
+				this._locationId = value;
+			}
+		}
+
+		private ISpawnPoint ispawnPoint_0
+		{
+			get
+			{
+				return this._spawnPoint;
+			}
+			set
+			{
+				this._spawnPoint = value;
+			}
+		}
+
+		private InteractableObject interactableObject_0
+		{
+			get
+			{
+				return this._interactableObject;
+			}
+			set
+			{
+				this._interactableObject = value;
+			}
+		}
+
+		private Player player_0
+		{
+			get
+			{
+				return this._lookTargetPlayer;
+			}
+			set
+			{
+				this._lookTargetPlayer = value;
+			}
+		}
+
+		private PlaceItemTrigger placeItemTrigger_0
+		{
+			get
+			{
+				return this._placeItemTrigger;
+			}
+			set
+			{
+				this._placeItemTrigger = value;
+			}
+		}
+
+		private ExfiltrationPoint exfiltrationPoint_0
+		{
+			get
+			{
+				return this._exfiltrationPoint;
+			}
+			set
+			{
+				this._exfiltrationPoint = value;
+			}
+		}
+
+		private PlayerToGrassConnector playerToGrassConnector_0
+		{
+			get
+			{
+				return this._grassConnector;
+			}
+			set
+			{
+				this._grassConnector = value;
+			}
+		}
+
+		private Callback callback_0
+		{
+			get
+			{
+				return this._setInHandsCallback;
+			}
+			set
+			{
+				this._setInHandsCallback = value;
+			}
+		}
 
 		public GClass2100 GClass2100_0
 		{

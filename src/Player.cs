@@ -28,8 +28,8 @@ namespace EFT
 {
 	public partial class Player : MonoBehaviour, Dissonance.IDissonancePlayer, IAIDetails, GInterface74, GInterface75, GInterface76, GInterface87, EFT.MovingPlatforms.MovingPlatform.GInterface245
 	{
-        private Action<float, float, int> _statusChangedAction;
-        private Action<SightComponent> _sightChangedAction;
+        private Action<float, float, int> action_0;
+        private Action<SightComponent> action_1;
         public GInterface24 _characterController;
         protected TriggerColliderSearcher _triggerColliderSearcher;
         private bool _isInteractionLocked;
@@ -227,7 +227,7 @@ namespace EFT
         private RuntimeAnimatorController _animatorController;
         private Action<bool> _onVisibilityChanged;
         private Action _onAnimatorChanged;
-        private Action<EPhraseTrigger, int> _onPhraseSaid;
+        private Action<EPhraseTrigger, int> action_11;
         private Action<bool> _onMuteChanged;
         private Action _onSpeechEnd;
         private GenericEventTranslator _eventTranslator;
