@@ -84,6 +84,8 @@ namespace EFT.InventoryLogic
 		public SightComponent(Item item) : base(item)
 		{
 		}
+
+		public GClass2007.SightType SightType { get; set; }
 	}
 
 	public class SilencerComponent : GClass2093

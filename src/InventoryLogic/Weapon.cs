@@ -19,7 +19,8 @@ public class GClass2007
 	public GClass2007(Slot slot)
 	{
 		this.Slot = slot;
-		this.Type = slot.ContainedItem is SightItem sight ? sight.SightType : GClass2007.SightType.Optic;
+		SightComponent sight = slot.ContainedItem.GetItemComponent<SightComponent>();
+		this.Type = (sight != null) ? sight.SightType : GClass2007.SightType.Optic;
 	}
 
 	public readonly Slot Slot;
@@ -31,15 +32,6 @@ public class GClass2007
 		Holo,
 		Optic,
 	}
-}
-
-public class SightItem : Item
-{
-	public SightItem(string id) : base(id)
-	{
-	}
-
-	public GClass2007.SightType SightType { get; set; }
 }
 
 namespace EFT.InventoryLogic

@@ -75,11 +75,6 @@ namespace UnityEngine
 			Time.coroutines.Add(coroutine);
 			return coroutine;
 		}
-
-		public void StopCoroutine(Coroutine coroutine)
-		{
-			Time.coroutines.Remove(coroutine);
-		}
 	}
 
 	public class Coroutine
