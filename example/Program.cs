@@ -40,7 +40,7 @@ public static class Program
 			player.ChangePose(-0.1f);
 			player.Rotate(new Vector2(2f, 1f), false);
 			Time.Advance(0.1f);
-			player.MovementContext.ManualUpdate(0.1f);
+			player.Update();
 		}
 		Console.WriteLine("pose level: " + player.PoseLevel + ", pose: " + player.Pose);
 		Console.WriteLine("speed: " + player.Speed + ", state: " + player.CurrentStateName);

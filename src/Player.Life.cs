@@ -11,6 +11,30 @@ namespace EFT
 		/// </summary>
 		private const float SprintSelfDamage = 1f;
 
+		public event Action<string, int> OnSpecialPlaceVisited
+		{
+			add
+			{
+				this.action_14 += value;
+			}
+			remove
+			{
+				this.action_14 -= value;
+			}
+		}
+
+		public event Action OnDisposed
+		{
+			add
+			{
+				this.action_6 += value;
+			}
+			remove
+			{
+				this.action_6 -= value;
+			}
+		}
+
 		public void StartInflictSelfDamageCoroutine()
 		{
 			base.StartCoroutine(this.InflictSelfDamage());

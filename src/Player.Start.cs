@@ -25,6 +25,17 @@ namespace EFT
 			this.Physical = new GClass658();
 			this.Pedometer = new GClass1384(this);
 			this.PlayerBones = new PlayerBones();
+			this.PlayerBones.AnimatedTransform.parent = this.Transform;
+			this.PlayerBones.BodyTransform.parent = this.PlayerBones.AnimatedTransform;
+			this._playerBody = new PlayerBody
+			{
+				Renderers = new Renderer[]
+				{
+					base.gameObject.AddComponent<Renderer>()
+				}
+			};
+			this.renderer_0 = this._playerBody.Renderers;
+			this.float_6 = this.HeightSmoothTime;
 			this._proceduralWeaponAnimation = new ProceduralWeaponAnimation();
 			this._animators = new GInterface9[]
 			{

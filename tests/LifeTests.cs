@@ -37,7 +37,7 @@ namespace Player.Tests
 			}
 			this.player.Move(new Vector2(0f, 1f));
 			Assert.Equal(state, this.player.CurrentStateName);
-			this.player.PlayerBones.BodyTransform.position += new Vector3(distance, 0f, 0f);
+			this.player.Transform.position += new Vector3(distance, 0f, 0f);
 			this.player.Move(new Vector2(0f, 0f));
 		}
 
@@ -112,13 +112,13 @@ namespace Player.Tests
 			this.Context.PhysicalCondition = EPhysicalCondition.RightLegDamaged;
 			this.player.EnableSprint(true);
 			this.player.Move(new Vector2(0f, 1f));
-			Time.Advance(0.5f);
-			Time.Advance(1.1f);
-			Time.Advance(1.1f);
-			Assert.Equal(63f, this.Health[EBodyPart.RightLeg]);
+			Time.Advance(1f);
+			Time.Advance(1f);
+			Time.Advance(1f);
+			Assert.Equal(62f, this.Health[EBodyPart.RightLeg]);
 			this.player.EnableSprint(false);
-			Time.Advance(1.1f);
-			Assert.Equal(63f, this.Health[EBodyPart.RightLeg]);
+			Time.Advance(1f);
+			Assert.Equal(62f, this.Health[EBodyPart.RightLeg]);
 			Assert.Equal(65f, this.Health[EBodyPart.LeftLeg]);
 		}
 
@@ -129,8 +129,14 @@ namespace Player.Tests
 			EnvironmentManager.Instance = environment;
 			this.player.PlayerBones.AnimatedTransform.localPosition = new Vector3(0f, 0.1f, 0f);
 			this.player.Teleport(new Vector3(5f, 1f, 2f));
-			Assert.Equal(new Vector3(5f, 1f, 2f), this.player.Transform.position);
+			Assert.Equal(new Vector3(5f, 1f, 2f), this.player.Position);
 			Assert.Equal(0f, this.player.PlayerBones.AnimatedTransform.localPosition.y);
+			this.player.SwitchRenderer(false);
+			Assert.False(this.player.gameObject.GetComponent<Renderer>().enabled);
+			string visited = null;
+			this.player.OnSpecialPlaceVisited += (id, experience) => visited = id + experience;
+			this.player.SpecialPlaceVisited("lighthouse", 200);
+			Assert.Equal("lighthouse200", visited);
 			Assert.Same(this.player, environment.UpdatedPlayer);
 			this.player.Awareness = 1E+06f;
 			this.player.IncreaseAwareness(5f);
@@ -171,6 +177,7 @@ namespace Player.Tests
 			this.player.HandsController = hands;
 			int unspawned = 0;
 			this.player.OnPlayerDeadOrUnspawn += disposed => unspawned++;
+			this.player.OnDisposed += () => unspawned++;
 			this.player.Dispose();
 			Assert.DoesNotContain(this.player, world.RegisteredPlayers);
 			Assert.Empty(world.SpeakerManager.Group);
@@ -178,7 +185,7 @@ namespace Player.Tests
 			Assert.Null(this.Context.Platform);
 			Assert.Null(this.player.HandsController);
 			Assert.False(hands);
-			Assert.Equal(1, unspawned);
+			Assert.Equal(2, unspawned);
 		}
 	}
 }

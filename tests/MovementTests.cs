@@ -225,14 +225,29 @@ namespace Player.Tests
 		[Fact]
 		public void HeightSmoothing()
 		{
-			p.HeightInterpolation(1f);
+			Func<float> offset = () => p.PlayerBones.AnimatedTransform.localPosition.y;
+			Time.deltaTime = 1f / 60f;
+			p.Update();
+			p.Transform.position = new Vector3(0f, 0.3f, 0f);
+			p.Update();
+			Assert.Equal(-0.2f, offset());
+			for (int i = 0; i < 30; i++)
+			{
+				p.Update();
+			}
+			Assert.Equal(0f, offset(), 2);
 			p.Transform.position = new Vector3(0f, 0.5f, 0f);
-			p.HeightInterpolation(0f);
-			Assert.Equal(0f, p.PlayerBones.AnimatedTransform.localPosition.y);
-			p.HeightInterpolation(0.01f);
-			Assert.Equal(-0.2f, p.PlayerBones.AnimatedTransform.localPosition.y);
+			Time.deltaTime = 0f;
+			p.Update();
+			Assert.Equal(0f, offset(), 2);
+			p.ToggleProne();
+			Time.deltaTime = 1f / 60f;
+			p.Transform.position = new Vector3(0f, 0.1f, 0f);
+			p.Update();
+			Assert.Equal(0f, offset(), 2);
+			p.PlayerBones.AnimatedTransform.localPosition = new Vector3(0f, 0.1f, 0f);
 			p.Teleport(new Vector3(0f, 3f, 0f));
-			Assert.Equal(0f, p.PlayerBones.AnimatedTransform.localPosition.y);
+			Assert.Equal(0f, offset());
 		}
 
 		[Fact]

@@ -26,6 +26,8 @@ namespace EFT
 
 	public class PlayerBody
 	{
+		public Renderer[] Renderers;
+
 		public void Dispose()
 		{
 		}

@@ -72,7 +72,10 @@ namespace UnityEngine
 		public Coroutine StartCoroutine(IEnumerator routine)
 		{
 			Coroutine coroutine = new Coroutine(routine, this);
-			Time.coroutines.Add(coroutine);
+			if (routine.MoveNext())
+			{
+				Time.coroutines.Add(coroutine);
+			}
 			return coroutine;
 		}
 	}
@@ -171,7 +174,22 @@ namespace UnityEngine
 
 	public class Transform
 	{
-		public Vector3 position { get; set; }
+		public Transform parent { get; set; }
+
+		/// <summary>
+		/// The world position: the parent's world position plus the local position.
+		/// </summary>
+		public Vector3 position
+		{
+			get
+			{
+				return (this.parent != null) ? (this.parent.position + this.localPosition) : this.localPosition;
+			}
+			set
+			{
+				this.localPosition = (this.parent != null) ? (value - this.parent.position) : value;
+			}
+		}
 
 		public Vector3 localPosition { get; set; }
 
