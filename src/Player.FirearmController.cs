@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using EFT.InventoryLogic;
 using EFT.Animations;
@@ -91,6 +92,16 @@ namespace EFT
 				this._player.ProceduralWeaponAnimation.IsAiming = isAiming;
 			}
 
+			public void SetAim(bool value)
+			{
+				this.IsAiming = value;
+			}
+
+			public void SetTriggerPressed(bool pressed)
+			{
+				this.IsTriggerPressed = pressed;
+			}
+
 			/// <summary>
 			/// Durability is in percent of the maximum. The total adds the chances of the durability, the round, the magazine and the overheat.
 			/// </summary>
@@ -135,13 +146,17 @@ namespace EFT
 				{
 					Original = new Transform()
 				};
+				controller.MultiBarrelsFireports = Enumerable.Range(0, weapon.ChambersCount).Select((int i) => new BifacialTransform
+				{
+					Original = new Transform()
+				}).ToArray();
 				controller.func_0 = (RaycastHit hit) => !controller.IsOwnPlayerHit(hit);
 				controller._controllerObject.AddComponent<WeaponSoundPlayer>();
 				player.Skills.OnSkillChanged += controller.OnSkillChanged;
 				player.MovementContext.OnPhysicalConditionChanged += controller.OnPhysicalConditionChanged;
+				controller.SyncWithCharacterSkills();
 				controller.WeaponModified();
 				controller.InitWeaponSoundPlayer();
-				controller.SyncWithCharacterSkills();
 				return Task.CompletedTask;
 			}
 

@@ -22,11 +22,6 @@ namespace Player.Tests
 			return (EFT.Player.FirearmController)world.Player.HandsController;
 		}
 
-		/// <summary>
-		/// Aiming is set by the hands' own operations; the tests reach the protected setter.
-		/// </summary>
-		private static void Aim(EFT.Player.FirearmController controller, bool value) => typeof(EFT.Player.AbstractHandsController).GetProperty("IsAiming").SetValue(controller, value);
-
 		private static State Roll(World world, float ammoChance, bool hasAmmo, out Source source) => Make(world).GetMalfunctionState(new BulletClass("round") { MalfMisfireChance = ammoChance }, hasAmmo, false, false, 50f, 40f, out source);
 
 		[Fact]
@@ -67,25 +62,32 @@ namespace Player.Tests
 		public void ErgonomicsAndAim()
 		{
 			var world = new World();
-			world.Weapon.ErgonomicsTotal = 100f;
-			world.Weapon.Weight = 2f;
+			var mount = new CompoundItem("mount", "mod_scope") { Ergonomics = 30f, Weight = 0.5f };
+			world.Weapon.Slots[1].Add(mount);
+			mount.Slots[0].Add(new Item("scope") { Ergonomics = 10f, Weight = 0.5f });
+			world.Weapon.Ergonomics = 60f;
+			world.Weapon.Weight = 1f;
 			world.Weapon.Template.AimSensitivity = 0.8f;
+			world.Player.Skills.Skills.Add(new GClass1464 { Class = ESkillClass.Combat, Level = 20 });
 			var controller = Make(world);
-			Assert.Equal(1.2f, controller.ErgonomicWeight, 4);
-			Assert.Equal(0.75f, world.Player.ProceduralWeaponAnimation.Breath.HipPenalty, 4);
+			Assert.Equal(110f, controller.TotalErgonomics, 4);
+			Assert.Equal(2f * (1f - MathF.Sqrt(110f) / 25f), controller.ErgonomicWeight, 4);
+			Assert.Equal(0.71f, world.Player.ProceduralWeaponAnimation.Breath.HipPenalty, 4);
 			world.Player.ErgonomicsPenalty = -0.5f;
+			mount.Slots[0].RemoveItem();
 			controller.WeaponModified();
-			Assert.Equal(50f, controller.TotalErgonomics);
+			Assert.Equal(54f, controller.TotalErgonomics, 4);
+			Assert.Equal(1.5f * (1f - MathF.Sqrt(54f) / 25f), controller.ErgonomicWeight, 4);
 			world.Player.Physical.HoldBreath(true);
-			Aim(controller, true);
+			controller.SetAim(true);
 			Assert.Equal(0.4f, controller.AimingSensitivity, 4);
 			Assert.True(controller.gclass1392_0.IsAiming);
-			Assert.Equal(0.33f, world.Player.MovementContext.MaxSpeed, 4);
+			Assert.Equal(0.37f, world.Player.MovementContext.MaxSpeed, 4);
 			Assert.Equal(controller.ErgonomicWeight, world.Player.Physical.AimWeight);
 			world.Player.ProceduralWeaponAnimation.CurrentAimingMod = new AimingMod { GetCurrentSensitivity = 0.6f };
 			controller.UpdateSensitivity();
 			Assert.Equal(0.3f, controller.AimingSensitivity, 4);
-			Aim(controller, false);
+			controller.SetAim(false);
 			Assert.Equal(0.5f, controller.AimingSensitivity);
 			Assert.False(controller.gclass1392_0.IsAiming);
 			Assert.False(world.Player.Physical.HoldingBreath);
@@ -145,15 +147,23 @@ namespace Player.Tests
 			controller.Fireport.Original.position = new Vector3(1000f, 1f, 0f);
 			controller.WeaponModified();
 			var wall = new GameObject { layer = LayerMask.NameToLayer("TestWall") };
-			EFTHardSettings.Instance.WEAPON_OCCLUSION_LAYERS = 1 << wall.layer;
+			EFTHardSettings.Instance.WEAPON_OCCLUSION_LAYERS = 1 << wall.layer | 1 << world.Player.gameObject.layer;
+			var own = Box(world.Player.gameObject);
 			controller.LateUpdate();
 			Assert.False(controller.IsOverlap);
-			var collider = wall.AddComponent<Collider>();
-			collider.center = new Vector3(1000f, 1f, 0f);
-			collider.size = new Vector3(0.5f, 0.5f, 0.5f);
+			var collider = Box(wall);
 			controller.LateUpdate();
 			UnityEngine.Object.Destroy(collider);
+			UnityEngine.Object.Destroy(own);
 			Assert.True(controller.IsOverlap);
+		}
+
+		private static Collider Box(GameObject owner)
+		{
+			var collider = owner.AddComponent<Collider>();
+			collider.center = new Vector3(1000f, 1f, 0f);
+			collider.size = new Vector3(0.5f, 0.5f, 0.5f);
+			return collider;
 		}
 
 		[Fact]
@@ -163,8 +173,8 @@ namespace Player.Tests
 			var controller = Make(world);
 			int breaks = 0;
 			controller.BreakLoop += () => breaks++;
-			controller.IsTriggerPressed = true;
-			controller.IsTriggerPressed = false;
+			controller.SetTriggerPressed(true);
+			controller.SetTriggerPressed(false);
 			controller.Malfunction = true;
 			controller.Malfunction = false;
 			Assert.Equal(2, breaks);
@@ -179,9 +189,17 @@ namespace Player.Tests
 				Assert.Equal(pair.Key, operation.GetType());
 				Assert.Same(controller, operation.FirearmController_0);
 			}
+		}
+
+		[Fact]
+		public void MultiBarrelDrawsFireportPerChamber()
+		{
+			var world = new World();
 			world.Weapon.IsMultiBarrel = true;
-			controller.MultiBarrelsFireports = new[] { new BifacialTransform(), new BifacialTransform() };
+			world.Weapon.ChambersCount = 2;
+			var controller = Make(world);
 			controller.CurrentChamberIndex = 1;
+			Assert.Equal(2, controller.MultiBarrelsFireports.Length);
 			Assert.Same(controller.MultiBarrelsFireports[1], controller.CurrentFireport);
 		}
 	}

@@ -15,7 +15,7 @@ namespace Player.Tests
 	{
 		public readonly Equipment Equipment = new Equipment("equipment");
 
-		public readonly Weapon Weapon = new Weapon("weapon", "mod_magazine");
+		public readonly Weapon Weapon = new Weapon("weapon", "mod_magazine", "mod_mount");
 
 		public readonly CompoundItem Backpack = new CompoundItem("backpack", "main");
 

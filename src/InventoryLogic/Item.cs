@@ -34,6 +34,10 @@ namespace EFT.InventoryLogic
 
 		public int AnimationVariantsNumber { get; set; } = 1;
 
+		public float Weight { get; set; }
+
+		public float Ergonomics { get; set; }
+
 		/// <summary>
 		/// An item held by an inventory controller asks that controller; a loose item may always act.
 		/// </summary>

@@ -91,9 +91,16 @@ namespace EFT.InventoryLogic
 
 		public float MaxDurability { get; set; } = 100f;
 
-		public float ErgonomicsTotal { get; set; }
-
-		public float Weight { get; set; }
+		/// <summary>
+		/// The weapon's own value and those of the mods in its slots, nested ones too.
+		/// </summary>
+		public float ErgonomicsTotal
+		{
+			get
+			{
+				return this.Ergonomics + GClass2088.GetAllItemsFromCollection(this, null).Sum((Item item) => item.Ergonomics);
+			}
+		}
 
 		public float TotalShotgunDispersion { get; set; }
 
@@ -106,7 +113,7 @@ namespace EFT.InventoryLogic
 
 		public float GetSingleItemTotalWeight()
 		{
-			return this.Weight;
+			return this.Weight + GClass2088.GetAllItemsFromCollection(this, null).Sum((Item item) => item.Weight);
 		}
 
 		public float GetTotalCenterOfImpact(bool removeBaseDispersion)
@@ -125,6 +132,8 @@ namespace EFT.InventoryLogic
 		public WeaponTemplate Template { get; set; } = new WeaponTemplate();
 
 		public bool IsMultiBarrel { get; set; }
+
+		public int ChambersCount { get; set; } = 1;
 
 		public GClass2026 GetCurrentMagazine()
 		{
