@@ -20,7 +20,7 @@ namespace EFT
 		private void Init(Profile profile, Func<float> getSensitivity, Func<float> getAimingSensitivity)
 		{
 			this._profile = profile;
-			this.gameObject.layer = LayerMask.NameToLayer(Player.LAYER_NAME_PLAYER);
+			base.gameObject.layer = LayerMask.NameToLayer(Player.LAYER_NAME_PLAYER);
 			this._inventoryController = new Player.PlayerInventoryController(this, profile, 0, false);
 			this._healthController = new GClass1798();
 			this.Physical = new GClass658();
