@@ -10,15 +10,22 @@ namespace EFT
 		protected internal partial class PlayerInventoryController
 		{
 			/// <summary>
-			/// The moved item when it is the one in hands; otherwise null.
+			/// What a move takes out of the hands: the item in hands when the moved item is it or holds it,
+			/// the moved item when it lies inside the item in hands; null when it stays where it is or does
+			/// not touch the hands.
 			/// </summary>
 			public Item method_31(Item item, ItemAddress to)
 			{
-				if (item != this.ItemInHands)
+				Item inHands = this.ItemInHands;
+				if (object.Equals(item.Parent, to))
 				{
 					return null;
 				}
-				return item;
+				if (item == inHands || GClass2094.IsChildOf(inHands, item))
+				{
+					return inHands;
+				}
+				return GClass2094.IsChildOf(item, inHands) ? item : null;
 			}
 
 			/// <summary>

@@ -109,11 +109,40 @@ namespace Player.Tests
 		}
 
 		[Fact]
-		public void DropBackpackDropsTheBackpack()
+		public void DropBackpackDropsTheBackpackAndTheItemInHandsItHolds()
 		{
 			World w = new World();
+			var meds = new GClass2067("meds");
+			Backpack(w).Add(meds);
+			Set(w.Player, meds);
 			w.Player.DropBackpack();
 			Assert.Null(w.Equipment.GetSlot(EquipmentSlot.Backpack).ContainedItem);
+			Assert.IsType<EFT.Player.EmptyHandsController>(w.Player.HandsController);
+		}
+
+		[Fact]
+		public void TakingTheMagazineOutOrFoldingKeepsTheWeaponInHands()
+		{
+			World w = new World();
+			var events = new List<CommandStatus>();
+			w.Player.GClass2100_0.OnInOutProcess += e => events.Add(e.Status);
+			var magazine = new GClass2026("magazine");
+			w.Weapon.Slots[0].Add(magazine);
+			Hands hands = Set(w.Player, w.Weapon);
+			hands.CurrentHandsOperation = "reload";
+			Assert.Equal("hands controller can't perform this operation", Move(w, magazine, Backpack(w)).Error);
+			hands.CurrentHandsOperation = null;
+			Assert.True(Move(w, magazine, Backpack(w)).Succeed);
+			Assert.Same(magazine, Backpack(w).ContainedItem);
+			Item pistol = new Item("pistol");
+			w.Equipment.GetSlot(EquipmentSlot.Holster).Add(pistol);
+			foreach (FoldableComponent fold in new[] { new FoldableComponent(w.Weapon), new FoldableComponent(pistol) })
+			{
+				w.Player.GClass2100_0.Execute(new GClass2180(0, w.Player.GClass2100_0, fold, true), null);
+				Assert.True(fold.Folded);
+			}
+			Assert.Same(hands, w.Player.HandsController);
+			Assert.Equal(new[] { CommandStatus.Begin, CommandStatus.Succeed, CommandStatus.Begin, CommandStatus.Succeed, CommandStatus.Begin, CommandStatus.Succeed }, events);
 		}
 
 		[Fact]

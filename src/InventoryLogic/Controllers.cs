@@ -45,7 +45,7 @@ public class GClass2094
 	/// <summary>
 	/// True when the parent holds the item, directly or through the items it holds.
 	/// </summary>
-	public static bool IsChildOf(Item item, Equipment parent)
+	public static bool IsChildOf(Item item, Item parent)
 	{
 		for (Item current = item; current != null && current.Parent != null && current.Parent.Container != null; current = current.Parent.Container.ParentItem)
 		{

@@ -302,11 +302,19 @@ public class GClass2180 : GClass2164
 	{
 		this.Foldable = foldable;
 		this.Value = value;
+		this.Item = foldable.Item;
+		this.To = foldable.Item.Parent;
 	}
 
 	public readonly FoldableComponent Foldable;
 
 	public readonly bool Value;
+
+	public override GClass2458 Run()
+	{
+		this.Foldable.Folded = this.Value;
+		return null;
+	}
 }
 
 public class GClass2182 : GClass2164
