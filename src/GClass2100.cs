@@ -151,15 +151,15 @@ public class GClass2100 : GClass2097
 	}
 
 	/// <summary>
-	/// Before an operation on an item finishes, the item is let out of where it is (OutProcess) and, when
-	/// it moves, in at its destination (InProcess); then the operation does its work. The callback gets
+	/// The item is let out of where it is (OutProcess), then the operation does its work and, when the
+	/// item moves, it is let in at its destination (InProcess) with the work's outcome. The callback gets
 	/// the first failure.
 	/// </summary>
 	public void Execute(GClass2164 operation, Callback callback)
 	{
+		GClass2458 error = null;
 		Callback finish = delegate(IResult result)
 		{
-			GClass2458 error = result.Failed ? null : operation.Run();
 			if (callback != null)
 			{
 				callback(error != null ? new Result<object>(null, error.ToString()) : result);
@@ -168,17 +168,24 @@ public class GClass2100 : GClass2097
 		Item item = operation.Item;
 		if (item == null)
 		{
+			error = operation.Run();
 			finish.Succeed();
 			return;
 		}
 		this.OutProcess(this, item, item.Parent, operation.To, operation, delegate(IResult outResult)
 		{
-			if (outResult.Failed || operation.To == null)
+			if (outResult.Failed)
 			{
 				finish(outResult);
 				return;
 			}
-			this.InProcess(this, item, operation.To, true, operation, finish);
+			error = operation.Run();
+			if (operation.To == null)
+			{
+				finish(outResult);
+				return;
+			}
+			this.InProcess(this, item, operation.To, error == null, operation, finish);
 		});
 	}
 

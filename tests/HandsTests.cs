@@ -93,6 +93,22 @@ namespace Player.Tests
 		}
 
 		[Fact]
+		public void TheWeaponThrownFromHandsIsDrawnWhenPickedUpIntoItsSlot()
+		{
+			World w = new World();
+			Item usable = new GClass2074("usable");
+			w.Equipment.GetSlot(EquipmentSlot.Scabbard).Add(usable);
+			Set(w.Player, w.Weapon);
+			w.Player.GClass2100_0.Execute(w.Player.ToInventoryOperation(new GClass1309 { ItemId = "weapon" }).Value, null);
+			Assert.Same(usable, w.Player.HandsController.Item);
+			GClass1284 primary = new GClass1284 { ParentId = "profile", ContainerId = "FirstPrimaryWeapon" };
+			w.Player.GClass2100_0.Execute(w.Player.ToInventoryOperation(new GClass1291 { ItemId = "weapon", To = primary }).Value, null);
+			Assert.Same(w.Weapon, w.Equipment.GetSlot(EquipmentSlot.FirstPrimaryWeapon).ContainedItem);
+			Assert.IsType<EFT.Player.FirearmController>(w.Player.HandsController);
+			Assert.Same(w.Weapon, w.Player.HandsController.Item);
+		}
+
+		[Fact]
 		public void HandsTakeOneOperationAndKeepAGrenadeMidThrow()
 		{
 			World w = new World();
