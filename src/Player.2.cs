@@ -879,6 +879,10 @@ namespace EFT
                 return result.Error;
             }
             MapComponent mapComponent = result.Value.GetItemComponent<MapComponent>();
+            if (mapComponent == null)
+            {
+                return new GClass2471(result.Value, typeof(MapComponent));
+            }
             return new GClass2175(descriptor.OperationId, this.GClass2100_0, mapComponent, descriptor.X, descriptor.Y, descriptor.MapMarker);
         }
 
@@ -890,6 +894,10 @@ namespace EFT
                 return result.Error;
             }
             MapComponent mapComponent = result.Value.GetItemComponent<MapComponent>();
+            if (mapComponent == null)
+            {
+                return new GClass2471(result.Value, typeof(MapComponent));
+            }
             return new GClass2172(descriptor.OperationId, this.GClass2100_0, mapComponent, descriptor.X, descriptor.Y);
         }
 

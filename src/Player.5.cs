@@ -483,9 +483,9 @@ namespace EFT
 				weaponPrefab_0.InitHotObjects(Item);
 				_controllerObject.GetComponent<WeaponSoundPlayer>().IsSilenced = IsSilenced;
 				_player.ProceduralWeaponAnimation.UpdateWeaponVariables();
-				// Only required slots that hold an item count as aiming devices.
+				// Only slots that hold an item with a sight count as aiming devices.
 				AimingDevices = (from slot in Item.AllSlots
-					where slot.ContainedItem != null && slot.Required
+					where slot.ContainedItem != null && slot.ContainedItem.GetItemComponent<SightComponent>() != null
 					select slot into x
 					select new GClass2007(x)).ToArray();
 				// This reads the ergonomics marked dirty above and the AimingDevices just rebuilt,

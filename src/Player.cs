@@ -315,6 +315,14 @@ namespace EFT
             }
 
             var (item, worldData) = itemResult.Value;
+            if (checkOwnership && worldData is GClass2100 controller && controller != this.GClass2100_0)
+            {
+                return new GClass2530("Item with id " + itemId + " belongs to another player");
+            }
+            if (checkDistance && worldData is LootItem lootItem && Vector3.Distance(lootItem.transform.position, this.Position) > EFTHardSettings.Instance.LOOT_REACH_DISTANCE)
+            {
+                return new GClass2530("Item with id " + itemId + " is too far");
+            }
 
             return item;
         }
@@ -357,19 +365,31 @@ namespace EFT
 
         public GStruct266<GClass2184> ToLoadMagOperation(GClass1293 descriptor)
         {
+            var internalOperation = ToInventoryOperation(descriptor.InternalOperationDescriptor);
+            if (internalOperation.Failed)
+            {
+                return internalOperation.Error;
+            }
+
             return new GClass2184(
                 descriptor.OperationId,
                 GClass2100_0,
-                ToInventoryOperation(descriptor.InternalOperationDescriptor).Value
+                internalOperation.Value
             );
         }
 
         public GStruct266<GClass2185> ToUnloadMagOperation(GClass1294 descriptor)
         {
+            var internalOperation = ToInventoryOperation(descriptor.InternalOperationDescriptor);
+            if (internalOperation.Failed)
+            {
+                return internalOperation.Error;
+            }
+
             return new GClass2185(
                 descriptor.OperationId,
                 GClass2100_0,
-                ToInventoryOperation(descriptor.InternalOperationDescriptor).Value
+                internalOperation.Value
             );
         }
 
@@ -715,6 +735,11 @@ namespace EFT
         public GStruct266<GClass2194> ToStationaryOperation(GClass1323 descriptor)
         {
             var weapon = Singleton<GameWorld>.Instance.FindStationaryWeapon(descriptor.WeaponId);
+            if (weapon == null)
+            {
+                return new GClass2530("Cannot find stationary weapon with id: " + descriptor.WeaponId);
+            }
+
             return new GClass2194(
                 descriptor.OperationId,
                 GClass2100_0,
@@ -725,10 +750,20 @@ namespace EFT
         public GStruct266<GClass2201> ToWeaponRechamberOperation(GClass1324 descriptor)
         {
             var item = FindItemById(descriptor.WeaponId);
+            if (item.Failed)
+            {
+                return item.Error;
+            }
+
+            if (!(item.Value is Weapon weapon))
+            {
+                return new GClass2530("Item with id " + descriptor.WeaponId + " is not a weapon");
+            }
+
             return new GClass2201(
                 descriptor.OperationId,
                 GClass2100_0,
-                item.Value as Weapon
+                weapon
             );
         }
 
@@ -775,6 +810,11 @@ namespace EFT
             }
 
             var mapComponent = item.Value.GetItemComponent<MapComponent>();
+            if (mapComponent == null)
+            {
+                return new GClass2471(item.Value, typeof(MapComponent));
+            }
+
             return new GClass2171(
                 descriptor.OperationId,
                 GClass2100_0,

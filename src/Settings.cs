@@ -70,5 +70,7 @@ namespace EFT
 		public AnimationCurve SpeedLimitDuration;
 
 		public AnimationCurve SpeedLimitAfterFall;
+
+		public float LOOT_REACH_DISTANCE = 3f;
 	}
 }

@@ -113,6 +113,22 @@ namespace Player.Tests
 			LootItem near = Loot("loot", new Vector3(1f, 0f, 0f));
 			Assert.Same(near, EFT.Player.GetLootItem("loot", default(Vector3)));
 			Assert.Null(EFT.Player.GetLootItem("ghost", default(Vector3)));
+			Assert.Equal("Cannot find item with id: ghost", Error(world, new GClass1293 { InternalOperationDescriptor = new GClass1295 { ItemId = "ghost" } }));
+			Assert.Equal("Cannot find item with id: ghost", Error(world, new GClass1294 { InternalOperationDescriptor = new GClass1295 { ItemId = "ghost" } }));
+			Assert.Equal("Cannot find item with id: ghost", Error(world, new GClass1324 { WeaponId = "ghost" }));
+			Assert.Equal("Item with id backpack is not a weapon", Error(world, new GClass1324 { WeaponId = "backpack" }));
+		}
+
+		[Fact]
+		public void ItemsFarAwayOrOfAnotherPlayerAreRefused()
+		{
+			World world = new World();
+			Loot("far", new Vector3(100f, 0f, 0f));
+			Assert.Equal("Item with id far is too far", Error(world, new GClass1295 { ItemId = "far" }));
+			Equipment other = new Equipment("other");
+			other.GetSlot(EquipmentSlot.Backpack).Add(new CompoundItem("bag", "main"));
+			EFT.Player.Create(new Profile("stranger", "Stranger", new InventoryClass(other, null)), () => 1f, () => 0.5f);
+			Assert.Equal("Item with id bag belongs to another player", Error(world, new GClass1295 { ItemId = "bag" }));
 		}
 
 		[Fact]

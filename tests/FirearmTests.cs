@@ -64,7 +64,10 @@ namespace Player.Tests
 			var world = new World();
 			var mount = new CompoundItem("mount", "mod_scope") { Ergonomics = 30f, Weight = 0.5f };
 			world.Weapon.Slots[1].Add(mount);
-			mount.Slots[0].Add(new Item("scope") { Ergonomics = 10f, Weight = 0.5f });
+			world.Weapon.Slots[1].Required = true;
+			var scope = new Item("scope") { Ergonomics = 10f, Weight = 0.5f };
+			new SightComponent(scope) { SightType = GClass2007.SightType.Optic };
+			mount.Slots[0].Add(scope);
 			world.Weapon.Ergonomics = 60f;
 			world.Weapon.Weight = 1f;
 			world.Weapon.Template.AimSensitivity = 0.8f;
@@ -72,12 +75,13 @@ namespace Player.Tests
 			var controller = Make(world);
 			Assert.Equal(110f, controller.TotalErgonomics, 4);
 			Assert.Equal(2f * (1f - MathF.Sqrt(110f) / 25f), controller.ErgonomicWeight, 4);
-			Assert.Equal(0.71f, world.Player.ProceduralWeaponAnimation.Breath.HipPenalty, 4);
+			Assert.Equal(0.025f, world.Player.ProceduralWeaponAnimation.Breath.HipPenalty, 4);
 			world.Player.ErgonomicsPenalty = -0.5f;
 			mount.Slots[0].RemoveItem();
 			controller.WeaponModified();
 			Assert.Equal(54f, controller.TotalErgonomics, 4);
 			Assert.Equal(1.5f * (1f - MathF.Sqrt(54f) / 25f), controller.ErgonomicWeight, 4);
+			Assert.Equal(0.934f, world.Player.ProceduralWeaponAnimation.Breath.HipPenalty, 4);
 			world.Player.Physical.HoldBreath(true);
 			controller.SetAim(true);
 			Assert.Equal(0.4f, controller.AimingSensitivity, 4);

@@ -120,6 +120,9 @@ namespace Player.Tests
 			Console.SetOut(console);
 			Assert.Equal(new Vector2(30f, 190f), p.Rotation);
 			Assert.Contains("wrong deltaRotation", log.ToString());
+			p.RotationPitchLimit = new Vector2(-10f, 10f);
+			p.Rotate(new Vector2(0f, 1f));
+			Assert.Equal(10f, p.Pitch);
 		}
 
 		[Fact]

@@ -125,7 +125,7 @@ namespace EFT.InventoryLogic
 		{
 			get
 			{
-				return this.Slots;
+				return this.Slots.Concat(GClass2088.GetAllItemsFromCollection(this, null).OfType<CompoundItem>().SelectMany((CompoundItem item) => item.Slots));
 			}
 		}
 
