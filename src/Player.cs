@@ -292,7 +292,6 @@ namespace EFT
         protected bool AggressorFound;
         private bool _sessionEnded;
 
-		// 操作描述符转换方法
         public GStruct269<ItemAddress> ToItemAddress(GClass1284 descriptor)
         {
             return Singleton<GameWorld>.Instance.ToItemAddress(descriptor);
@@ -395,7 +394,6 @@ namespace EFT
 
         public GStruct266<GClass2189> ToRemoveOperation(GClass1295 descriptor)
         {
-            // 物品查找逻辑
             var item = FindItemById(descriptor.ItemId);
             if (item.Failed)
             {
@@ -411,28 +409,24 @@ namespace EFT
 
         public GStruct266<GClass2188> ToMoveOperation(GClass1303 descriptor)
         {
-            // 源地址解析
             var from = ToItemAddress(descriptor.From);
             if (from.Failed)
             {
                 return from.Error;
             }
 
-            // 目标地址解析
             var to = ToItemAddress(descriptor.To);
             if (to.Failed)
             {
                 return to.Error;
             }
 
-            // 物品查找
             var item = FindItemById(descriptor.ItemId);
             if (item.Failed)
             {
                 return item.Error;
             }
 
-            // 地址匹配验证
             if (!from.Value.Equals(item.Value.Parent))
             {
                 return new GClass2472(
@@ -441,7 +435,6 @@ namespace EFT
                 );
             }
 
-            // 所有权验证
             var owner = to.Value.GetOwnerOrNull();
             if (owner != null && !IsOwnerCandidateValid(descriptor.ItemId, owner, out var error))
             {
@@ -702,8 +695,8 @@ namespace EFT
                 this.GClass2100_0,
                 item.Value,
                 descriptor.ZoneId,
-                (Vector3)descriptor.Position,
-                (Quaternion)descriptor.Rotation,
+                descriptor.Position,
+                descriptor.Rotation,
                 this,
                 descriptor.SetupTime
             );
@@ -743,7 +736,7 @@ namespace EFT
             return new GClass2194(
                 descriptor.OperationId,
                 GClass2100_0,
-                (StationaryWeapon)weapon
+                weapon
             );
         }
 
