@@ -196,10 +196,9 @@ namespace EFT
 
         protected virtual void CreateMovementContext()
         {
-            LayerMask movement_MASK = EFTHardSettings.Instance.MOVEMENT_MASK;
             // Delegates are passed instead of the objects, so the context resolves the animator
             // and controller on each use and follows Spirit being switched on or off.
-            this.MovementContext = GClass1397.Create(this, new Func<GInterface9>(this.GetBodyAnimatorCommon), new Func<GInterface24>(this.GetCharacterControllerCommon), movement_MASK);
+            this.MovementContext = GClass1397.Create(this, new Func<GInterface9>(this.GetBodyAnimatorCommon), new Func<GInterface24>(this.GetCharacterControllerCommon), EFTHardSettings.Instance.MOVEMENT_MASK);
         }
 
         public void AddMouseSensitivityModifier(Player.EMouseSensitivityModifier type, float value)
@@ -445,9 +444,7 @@ namespace EFT
         internal void StartLean(float dir)
         {
             this.CurrentLeanType = Player.LeanType.NormalLean;
-            float dir2 = dir * 5f;
-            float dir3 = (this.CurrentTilt * dir).Positive() ? 0f : dir2;
-            this.SetTilt(dir3);
+            this.SetTilt((this.CurrentTilt * dir).Positive() ? 0f : dir * 5f);
         }
 
         /// <summary>
@@ -477,7 +474,7 @@ namespace EFT
             {
                 this.CurrentLeanType = Player.LeanType.SlowLean;
             }
-            x *= HAND_ANIMATION_BLEND_THRESHOLD;
+            x *= 0.1f;
             this.CurrentState.SetTilt(this.MovementContext.Tilt + x);
             // Reads back the tilt the state now holds, not the requested sum.
             this.float_2 = this.MovementContext.Tilt;
@@ -551,19 +548,19 @@ namespace EFT
                 return;
             }
             this.MovementContext.PoseInertia = EFTHardSettings.Instance.PoseInertiaOverFallDistance.Evaluate(d);
-            float num = EFTHardSettings.Instance.SpeedLimitDuration.Evaluate(d);
+            float duration = EFTHardSettings.Instance.SpeedLimitDuration.Evaluate(d);
             // A zero-length limit is skipped.
-            if (num < float.Epsilon)
+            if (duration < float.Epsilon)
             {
                 return;
             }
-            float num2 = this.HardSettings.SpeedLimitAfterFall.Evaluate(d);
+            float speedLimit = this.HardSettings.SpeedLimitAfterFall.Evaluate(d);
             // A factor of 1 or more would not slow the player, so no limit is added.
-            if (num2 >= 1f)
+            if (speedLimit >= 1f)
             {
                 return;
             }
-            this.MovementContext.ChangeSpeedLimit(num2, Player.ESpeedLimit.Fall, num);
+            this.MovementContext.ChangeSpeedLimit(speedLimit, Player.ESpeedLimit.Fall, duration);
         }
 
         public virtual void ToggleProne()
@@ -613,13 +610,13 @@ namespace EFT
             // When the memo equals the current level (within 1E-06), the pose flips between 0 and
             // 1 around 0.5; otherwise it returns to the memo. Example: level 0.3 with memo 0.7
             // goes to 0.7.
-            float num = Math.Abs(this.PoseMemo - this.PoseLevel) < 1E-06f ? (this.PoseLevel >= 0.5f ? 0f : 1f) : this.PoseMemo;
+            float targetLevel = Math.Abs(this.PoseMemo - this.PoseLevel) < 1E-06f ? (this.PoseLevel >= 0.5f ? 0f : 1f) : this.PoseMemo;
             if (this.IsInPronePose)
             {
                 // In prone the delta is 0, so this toggle leaves the pose unchanged.
-                num = this.PoseLevel;
+                targetLevel = this.PoseLevel;
             }
-            this.CurrentState.ChangePose(num - this.PoseLevel);
+            this.CurrentState.ChangePose(targetLevel - this.PoseLevel);
         }
 
         public void ChangeSpeed(float speedDelta)
@@ -720,8 +717,8 @@ namespace EFT
         {
             // While a non-AI player aims, both look deltas are zeroed, so head look cannot grow
             // and only eases back toward centre.
-            bool flag = this.HandsController != null && this.HandsController.IsAiming && !this.IsAI;
-            if (flag)
+            bool aiming = this.HandsController != null && this.HandsController.IsAiming && !this.IsAI;
+            if (aiming)
             {
                 deltaLookY = 0f;
                 deltaLookX = 0f;
@@ -736,7 +733,7 @@ namespace EFT
             float z = (this.float_1 > 0f) ? (this.float_1 * (1f - this.float_0 / 40f * (this.float_0 / 40f))) : this.float_1;
             // A pending ResetLookDirection, or aiming, clears the latch. The deltas are dropped so
             // the ease-back below runs on this same call.
-            if (this.bool_1 || flag)
+            if (this.bool_1 || aiming)
             {
                 this.bool_2 = false;
                 this.bool_1 = false;
@@ -794,8 +791,7 @@ namespace EFT
 
         public void ToggleSprint()
         {
-            bool flag = !this.Physical.Sprinting;
-            this.CurrentState.EnableSprint(flag, true);
+            this.CurrentState.EnableSprint(!this.Physical.Sprinting, true);
         }
 
         public void ToggleHoldingBreath()
@@ -829,10 +825,10 @@ namespace EFT
             }
             // In prone the height change is ignored (0), so nothing is smoothed there. _prevHeight
             // is read here but not written in this method.
-            float num = this.IsInPronePose ? 0f : (this.Transform.position.y - this._prevHeight);
+            float heightStep = this.IsInPronePose ? 0f : (this.Transform.position.y - this._prevHeight);
             // The step is first subtracted from the animated offset, then damped back toward 0.
             // The 1E+06 max speed leaves the rate to the smooth time alone.
-            float y = Mathf.SmoothDamp(this.PlayerBones.AnimatedTransform.localPosition.y - num, 0f, ref this.float_5, this.float_6, 1E+06f, timeDeltatime);
+            float y = Mathf.SmoothDamp(this.PlayerBones.AnimatedTransform.localPosition.y - heightStep, 0f, ref this.float_5, this.float_6, 1E+06f, timeDeltatime);
             // The visual offset never exceeds ±0.2 in either direction.
             this.PlayerBones.AnimatedTransform.localPosition = new Vector3(this.PlayerBones.AnimatedTransform.localPosition.x, Mathf.Clamp(y, -0.2f, 0.2f), this.PlayerBones.AnimatedTransform.localPosition.z);
             // While the offset is growing, the smooth time drifts toward 30% of HeightSmoothTime
@@ -859,10 +855,10 @@ namespace EFT
         {
             // Acts only when headwear of this item type is equipped. Only the first togglable
             // component found is flipped, through a network transaction with no callback.
-            GClass1989 gclass = this.GClass2100_0.Inventory.Equipment.GetSlot(EquipmentSlot.Headwear).ContainedItem as GClass1989;
-            if (gclass != null)
+            GClass1989 headwear = this.GClass2100_0.Inventory.Equipment.GetSlot(EquipmentSlot.Headwear).ContainedItem as GClass1989;
+            if (headwear != null)
             {
-                TogglableComponent togglableComponent = gclass.GetItemComponentsInChildren<TogglableComponent>(true).FirstOrDefault<TogglableComponent>();
+                TogglableComponent togglableComponent = headwear.GetItemComponentsInChildren<TogglableComponent>(true).FirstOrDefault<TogglableComponent>();
                 if (togglableComponent != null)
                 {
                     this.GClass2100_0.TryRunNetworkTransaction(togglableComponent.Set(!togglableComponent.On, true, false), null);
