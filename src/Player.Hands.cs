@@ -17,8 +17,8 @@ namespace EFT
 	{
 		public void DropBackpack()
 		{
-			EFT.InventoryLogic.Item contained_item = this.GClass2100_0.Inventory.Equipment.GetSlot(EquipmentSlot.Backpack).ContainedItem;
-			if (contained_item == null)
+			EFT.InventoryLogic.Item backpack = this.GClass2100_0.Inventory.Equipment.GetSlot(EquipmentSlot.Backpack).ContainedItem;
+			if (backpack == null)
 			{
 				return;
 			}
@@ -37,9 +37,9 @@ namespace EFT
 			}
 			// The drop also requires that no beacon placement, strict interaction or door breach
 			// is in progress, and that sprint is off.
-			if (this._inventoryController.CanThrow(contained_item) && !this.HandsController.IsPlacingBeacon() && !this.HandsController.IsInInteractionStrictCheck() && this.CurrentStateName != EPlayerState.BreachDoor && !this.IsSprintEnabled)
+			if (this._inventoryController.CanThrow(backpack) && !this.HandsController.IsPlacingBeacon() && !this.HandsController.IsInInteractionStrictCheck() && this.CurrentStateName != EPlayerState.BreachDoor && !this.IsSprintEnabled)
 			{
-				this._inventoryController.ThrowItem(contained_item, null, false);
+				this._inventoryController.ThrowItem(backpack, null, false);
 			}
 		}
 
@@ -280,17 +280,10 @@ namespace EFT
 			{
 				return;
 			}
-			EquipmentSlot[] array = new EquipmentSlot[]
-			{
-				EquipmentSlot.FirstPrimaryWeapon,
-				EquipmentSlot.SecondPrimaryWeapon,
-				EquipmentSlot.Holster,
-				EquipmentSlot.Scabbard
-			};
 			Equipment equipment = this.GClass2100_0.Inventory.Equipment;
-			for (int i = 0; i < array.Length; i++)
+			for (int i = 0; i < this.equipmentSlot_0.Length; i++)
 			{
-				EquipmentSlot slot = array[i];
+				EquipmentSlot slot = this.equipmentSlot_0[i];
 				if (item == equipment.GetSlot(slot).ContainedItem)
 				{
 					this.Slot_0 = equipment.GetSlot(slot);
@@ -373,17 +366,16 @@ namespace EFT
 			@class.player_0 = this;
 			@class.callback = callback;
 			this._removeFromHandsCallback = @class.callback;
-			EFT.InventoryLogic.Item contained_item = this.GClass2100_0.Inventory.Equipment.GetSlot(EquipmentSlot.Scabbard).ContainedItem;
-			KnifeComponent knifeComponent = (contained_item != null) ? contained_item.GetItemComponent<KnifeComponent>() : null;
-			bool flag = contained_item is GClass2074;
+			EFT.InventoryLogic.Item scabbardItem = this.GClass2100_0.Inventory.Equipment.GetSlot(EquipmentSlot.Scabbard).ContainedItem;
+			KnifeComponent knifeComponent = (scabbardItem != null) ? scabbardItem.GetItemComponent<KnifeComponent>() : null;
 			if (knifeComponent != null && removingItem != knifeComponent.Item)
 			{
 				this.Proceed(knifeComponent, new Callback<GInterface99>(@class.method_0), false);
 				return;
 			}
-			if (flag && removingItem != contained_item)
+			if (scabbardItem is GClass2074 && removingItem != scabbardItem)
 			{
-				this.Proceed(contained_item, new Callback<GInterface100>(@class.method_1), false);
+				this.Proceed(scabbardItem, new Callback<GInterface100>(@class.method_1), false);
 				return;
 			}
 			this.Proceed(false, new Callback<GInterface95>(@class.method_2), false);
@@ -514,17 +506,17 @@ namespace EFT
 			{
 				return new GClass2530("Can't find container for item: " + grenade.Id);
 			}
-			GStruct268<GClass2120> gstruct = GClass2112.Discard(this.HandsController.Item, this.GClass2100_0, simulate, false);
-			if (gstruct.Failed)
+			GStruct268<GClass2120> discard = GClass2112.Discard(this.HandsController.Item, this.GClass2100_0, simulate, false);
+			if (discard.Failed)
 			{
-				return gstruct.Error;
+				return discard.Error;
 			}
 			// A simulated throw skips the physical stamina effect but still builds the result.
 			if (!simulate)
 			{
 				this.Physical.OnThrow(lowThrow);
 			}
-			return new Player.GClass1370(gstruct.Value, grenade, this, lowThrow);
+			return new Player.GClass1370(discard.Value, grenade, this, lowThrow);
 		}
 
 		public event GDelegate34 OnPlayerDead
