@@ -44,12 +44,8 @@ namespace EFT
 			case EPlayerState.Jump:
 			{
 				this.MovementContext.CheckGroundedRayDistance = 0.03f;
-				GClass1798 activeHealthController = this.ActiveHealthController;
-				if (activeHealthController != null)
-				{
-					// Every jump triggers a wound relapse with strength 1.
-					activeHealthController.DoWoundRelapse(1f, EBodyPart.Common);
-				}
+				// Every jump triggers a wound relapse with strength 1.
+				this.ActiveHealthController?.DoWoundRelapse(1f, EBodyPart.Common);
 				break;
 			}
 			}
@@ -91,14 +87,9 @@ namespace EFT
 				{
 					this.Skills.StaminaAction.Complete(distance);
 				});
-				GClass1798 activeHealthController2 = this.ActiveHealthController;
-				if (activeHealthController2 == null)
-				{
-					return;
-				}
 				// Sprint relapse strength is a tenth of the sprinted distance, so 30 m of
 				// sprinting gives 3.
-				activeHealthController2.DoWoundRelapse(distance / 10f, EBodyPart.Common);
+				this.ActiveHealthController?.DoWoundRelapse(distance / 10f, EBodyPart.Common);
 				return;
 			}
 			case EPlayerState.Jump:
@@ -108,20 +99,12 @@ namespace EFT
 				bool legHurt = false;
 				if (this.MovementContext.PhysicalConditionIs(EPhysicalCondition.LeftLegDamaged))
 				{
-					GClass1798 activeHealthController3 = this.ActiveHealthController;
-					if (activeHealthController3 != null)
-					{
-						activeHealthController3.ApplyDamage(EBodyPart.LeftLeg, 3f, GClass1838.FallDamage);
-					}
+					this.ActiveHealthController?.ApplyDamage(EBodyPart.LeftLeg, 3f, GClass1838.FallDamage);
 					legHurt = true;
 				}
 				if (this.MovementContext.PhysicalConditionIs(EPhysicalCondition.RightLegDamaged))
 				{
-					GClass1798 activeHealthController4 = this.ActiveHealthController;
-					if (activeHealthController4 != null)
-					{
-						activeHealthController4.ApplyDamage(EBodyPart.RightLeg, 3f, GClass1838.FallDamage);
-					}
+					this.ActiveHealthController?.ApplyDamage(EBodyPart.RightLeg, 3f, GClass1838.FallDamage);
 					legHurt = true;
 				}
 				// The pain line is skipped on painkillers and for AI players.
@@ -154,11 +137,7 @@ namespace EFT
 
 		public void SpecialPlaceVisited(string id, int experience)
 		{
-			Action<string, int> action = this.action_14;
-			if (action != null)
-			{
-				action(id, experience);
-			}
+			this.action_14?.Invoke(id, experience);
 		}
 
 		public bool IsYourPlayer
@@ -238,11 +217,7 @@ namespace EFT
 
 		public virtual void Dispose()
 		{
-			GClass1752 questController = this._questController;
-			if (questController != null)
-			{
-				questController.Dispose();
-			}
+			this._questController?.Dispose();
 			this._questController = null;
 			if (Singleton<GameWorld>.Instantiated)
 			{
@@ -253,11 +228,7 @@ namespace EFT
 					instance.SpeakerManager.RemoveFromGroup(this);
 				}
 			}
-			Action action = this.action_6;
-			if (action != null)
-			{
-				action();
-			}
+			this.action_6?.Invoke();
 			this.action_6 = null;
 			// The body is disposed here only when no corpse exists.
 			if (this._playerBody != null && this.Corpse == null)
@@ -265,11 +236,7 @@ namespace EFT
 				this._playerBody.Dispose();
 				this._playerBody = null;
 			}
-			GClass658 physical = this.Physical;
-			if (physical != null)
-			{
-				physical.Unsubscribe();
-			}
+			this.Physical?.Unsubscribe();
 			if (this.HandsController != null)
 			{
 				// The controller is kept in a local because method_84 clears the field before the
@@ -278,11 +245,7 @@ namespace EFT
 				this.method_84();
 				UnityEngine.Object.Destroy(handsController);
 			}
-			GClass1397 movementContext = this.MovementContext;
-			if (movementContext != null)
-			{
-				movementContext.Dispose();
-			}
+			this.MovementContext?.Dispose();
 			if (this.ExfiltrationPoint != null)
 			{
 				this.ExfiltrationPoint.Entered.Remove(this);
@@ -293,11 +256,7 @@ namespace EFT
 			{
 				this.GetOff(this.MovementContext.Platform);
 			}
-			GDelegate35 gdelegate = this.gdelegate35_0;
-			if (gdelegate != null)
-			{
-				gdelegate(this);
-			}
+			this.gdelegate35_0?.Invoke(this);
 			// Composite subscriptions go last, after every handler above has run.
 			this.CompositeDisposable.Dispose();
 		}
@@ -443,7 +402,7 @@ namespace EFT
 		public BindableState<bool> InteractingWithExfiltrationPoint = new BindableState<bool>();
 
 		[GAttribute10(typeof(Player.EAnimatorMask))]
-		public Player.EAnimatorMask EnabledAnimators = (Player.EAnimatorMask.Thirdperson | Player.EAnimatorMask.Arms | Player.EAnimatorMask.Procedural | Player.EAnimatorMask.FBBIK | Player.EAnimatorMask.IK);
+		public Player.EAnimatorMask EnabledAnimators = Player.EnabledAnimatorsPlayerDefault;
 
 		private float float_42 = 1f;
 
@@ -680,7 +639,7 @@ namespace EFT
 				get
 				{
 					// With no hands controller nothing counts as held.
-					if (!(this.player_0.HandsController != null))
+					if (this.player_0.HandsController == null)
 					{
 						return null;
 					}
@@ -755,7 +714,7 @@ namespace EFT
 				// Check duration scales with skill and magazine modifier: with BaseCheckTime 10,
 				// skill 20 and modifier 5 the value is 10 * (100 - 20 + 5) / 100 = 8.5. A skill
 				// above 100 plus the modifier would make it zero or negative.
-				checkState.speed = (Comfort.Common.Singleton<GClass1103>.Instance.BaseCheckTime * (100f - (float)this.Profile.Skills.MagDrillsInventoryCheckSpeed + checkState.magazine.CheckTimeModifier)) / 100f;
+				checkState.speed = (Comfort.Common.Singleton<GClass1103>.Instance.BaseCheckTime * (100f - this.Profile.Skills.MagDrillsInventoryCheckSpeed + checkState.magazine.CheckTimeModifier)) / 100f;
 				Debug.Log("<color=cyan>Perform CHECK with speed (" + checkState.speed.ToString() + ")</color>");
 				GClass1855.GetOwner(checkState.magazine.Parent).RaiseInventoryCheckMagazine(checkState.magazine, checkState.speed, true);
 				this.class723_0 = new Player.PlayerInventoryController.Class723(checkState.magazine, checkState.speed, new Comfort.Common.Callback(checkState.method_0));
@@ -783,37 +742,18 @@ namespace EFT
 
 			public override void StopProcesses()
 			{
-				Interface8 ammoProcess = this.interface8_0;
-				if (ammoProcess != null)
-				{
-					ammoProcess.Proceed(true);
-				}
-				Player.PlayerInventoryController.Class723 magazineCheck = this.class723_0;
-				if (magazineCheck == null)
-				{
-					return;
-				}
-				magazineCheck.Proceed();
+				this.interface8_0?.Proceed(true);
+				this.class723_0?.Proceed();
 			}
 
 			private void method_27(EFT.InventoryLogic.Item magazineOrAmmo)
 			{
-				Interface8 ammoProcess = this.interface8_0;
-				if (ammoProcess == null)
-				{
-					return;
-				}
-				ammoProcess.TryProceedForItem(magazineOrAmmo);
+				this.interface8_0?.TryProceedForItem(magazineOrAmmo);
 			}
 
 			private void method_28([CanBeNull] GClass2026 magazine)
 			{
-				Player.PlayerInventoryController.Class723 magazineCheck = this.class723_0;
-				if (magazineCheck == null)
-				{
-					return;
-				}
-				magazineCheck.TryProceedForItem(magazine);
+				this.class723_0?.TryProceedForItem(magazine);
 			}
 
 			public override void ThrowItem(EFT.InventoryLogic.Item item, Comfort.Common.Callback callback = null, bool downDirection = false)
@@ -836,16 +776,16 @@ namespace EFT
 					// Every nested magazine and round inside a thrown container has its running
 					// process ended, so none keeps acting on an item that is leaving the
 					// inventory.
-					foreach (EFT.InventoryLogic.Item item2 in GClass2088.GetAllItemsFromCollection(containerCollection, null))
+					foreach (EFT.InventoryLogic.Item nestedItem in GClass2088.GetAllItemsFromCollection(containerCollection, null))
 					{
 						GClass2026 magazine;
-						if ((magazine = (item2 as GClass2026)) != null)
+						if ((magazine = (nestedItem as GClass2026)) != null)
 						{
 							this.method_28(magazine);
 							this.method_27(magazine);
 						}
 						BulletClass ammo;
-						if ((ammo = (item2 as BulletClass)) != null)
+						if ((ammo = (nestedItem as BulletClass)) != null)
 						{
 							this.method_27(ammo);
 						}
@@ -913,10 +853,10 @@ namespace EFT
 			{
 				// Only when method_31 returns an item does it get taken out of the hands;
 				// otherwise the move succeeds at once.
-				EFT.InventoryLogic.Item x = this.method_31(item, to);
-				if (x != null)
+				EFT.InventoryLogic.Item handsItem = this.method_31(item, to);
+				if (handsItem != null)
 				{
-					this.player_0.TryRemoveFromHands(x, abstractOperation, callback);
+					this.player_0.TryRemoveFromHands(handsItem, abstractOperation, callback);
 					return;
 				}
 				Comfort.Common.CallbackExtensions.Succeed(callback);
