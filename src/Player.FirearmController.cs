@@ -18,7 +18,6 @@ using JetBrains.Annotations;
 using UnityEngine;
 #pragma warning disable CS0169
 #pragma warning disable CS0414
-#pragma warning disable CS0414
 #pragma warning disable CS0067
 #pragma warning disable CS0108
 #pragma warning disable CS1591
@@ -59,8 +58,8 @@ namespace EFT
 					// Hard-slide weight rises as durability falls below 5. At 5 the lerp factor is
 					// 0 and gives the min weight; at 0 it is 1 and gives the max. For example,
 					// durability 2.5 lands halfway between the two.
-					float weightCount4 = Mathf.Lerp(malfunction.DurHardSlideMinWt, malfunction.DurHardSlideMaxWt, 1f - weaponDurability / 5f);
-					result.Add(new GClass700<Weapon.EMalfunctionState>.GStruct38<float, Weapon.EMalfunctionState>(weightCount4, Weapon.EMalfunctionState.HardSlide));
+					float durabilityHardSlideWeight = Mathf.Lerp(malfunction.DurHardSlideMinWt, malfunction.DurHardSlideMaxWt, 1f - weaponDurability / 5f);
+					result.Add(new GClass700<Weapon.EMalfunctionState>.GStruct38<float, Weapon.EMalfunctionState>(durabilityHardSlideWeight, Weapon.EMalfunctionState.HardSlide));
 					break;
 				case Weapon.EMalfunctionSource.Ammo:
 				{
@@ -69,8 +68,8 @@ namespace EFT
 						// The misfire weight is scaled by the inverse of the round's combined
 						// misfire and feed chances. That sum must be nonzero for the weight to be
 						// finite.
-						float weightCount3 = malfunction.AmmoMisfireWt / (ammo.MalfMisfireChance + ammo.MalfFeedChance);
-						result.Add(new GClass700<Weapon.EMalfunctionState>.GStruct38<float, Weapon.EMalfunctionState>(weightCount3, Weapon.EMalfunctionState.Misfire));
+						float ammoMisfireWeight = malfunction.AmmoMisfireWt / (ammo.MalfMisfireChance + ammo.MalfFeedChance);
+						result.Add(new GClass700<Weapon.EMalfunctionState>.GStruct38<float, Weapon.EMalfunctionState>(ammoMisfireWeight, Weapon.EMalfunctionState.Misfire));
 					}
 					if (hasAmmoInMag && isMagazineInserted && Item.AllowFeed)
 					{
@@ -99,8 +98,8 @@ namespace EFT
 					{
 						break;
 					}
-					float weightCount2 = Mathf.Lerp(malfunction.OverheatHardSlideMinWt, malfunction.OverheatHardSlideMaxWt, 1f - weaponDurability / 5f);
-					result.Add(new GClass700<Weapon.EMalfunctionState>.GStruct38<float, Weapon.EMalfunctionState>(weightCount2, Weapon.EMalfunctionState.HardSlide));
+					float overheatHardSlideWeight = Mathf.Lerp(malfunction.OverheatHardSlideMinWt, malfunction.OverheatHardSlideMaxWt, 1f - weaponDurability / 5f);
+					result.Add(new GClass700<Weapon.EMalfunctionState>.GStruct38<float, Weapon.EMalfunctionState>(overheatHardSlideWeight, Weapon.EMalfunctionState.HardSlide));
 					break;
 				case Weapon.EMalfunctionSource.Magazine:
 					if (hasAmmoInMag && isMagazineInserted && Item.AllowFeed)
@@ -128,29 +127,27 @@ namespace EFT
 					malfunctionSource = Weapon.EMalfunctionSource.Overheat;
 					return Weapon.EMalfunctionState.SoftSlide;
 				}
-				float num = GetTotalMalfunctionChance(ammoToFire, overheat, out var totalChance, out var weaponChance, out var ammoChance, out var magazineChance, out var durability);
+				float malfunctionChance = GetTotalMalfunctionChance(ammoToFire, overheat, out var totalChance, out var weaponChance, out var ammoChance, out var magazineChance, out var durability);
 				// The same roll both decides whether any malfunction happens and is passed on to
 				// pick its source.
 				float randomFloat = gclass2253_0.GetRandomFloat();
-				if (randomFloat > num)
+				if (randomFloat > malfunctionChance)
 				{
 					return Weapon.EMalfunctionState.None;
 				}
-				List<GClass700<Weapon.EMalfunctionSource>.GStruct38<float, Weapon.EMalfunctionSource>> malfSources = list_0;
-				GetMalfunctionSources(malfSources, totalChance, weaponChance, ammoChance, magazineChance, hasAmmoInMag, isMagazineInserted);
-				malfunctionSource = GClass700<Weapon.EMalfunctionSource>.GenerateDrop(malfSources, randomFloat);
+				GetMalfunctionSources(list_0, totalChance, weaponChance, ammoChance, magazineChance, hasAmmoInMag, isMagazineInserted);
+				malfunctionSource = GClass700<Weapon.EMalfunctionSource>.GenerateDrop(list_0, randomFloat);
 				// Jam is left out only when a magazine is inserted, the magazine is empty and the
 				// weapon has a bolt catch.
 				bool shouldCheckJam = hasAmmoInMag || !doesWeaponHaveBoltCatch || !isMagazineInserted;
-				List<GClass700<Weapon.EMalfunctionState>.GStruct38<float, Weapon.EMalfunctionState>> list = list_1;
-				GetSpecificMalfunctionVariants(list, ammoToFire, malfunctionSource, durability, hasAmmoInMag, isMagazineInserted, shouldCheckJam);
+				GetSpecificMalfunctionVariants(list_1, ammoToFire, malfunctionSource, durability, hasAmmoInMag, isMagazineInserted, shouldCheckJam);
 				// Even when the roll hits, a source whose weapon flags allow no variant ends as no
 				// malfunction.
-				if (list.Count == 0)
+				if (list_1.Count == 0)
 				{
 					return Weapon.EMalfunctionState.None;
 				}
-				return GClass700<Weapon.EMalfunctionState>.GenerateDrop(list);
+				return GClass700<Weapon.EMalfunctionState>.GenerateDrop(list_1);
 			}
 
 			protected override Dictionary<Type, ItemHandsController.OperationFactoryDelegate> GetOperationFactoryDelegates()
@@ -310,9 +307,9 @@ namespace EFT
 
 			internal static T Create<T>(Player player, Weapon weapon) where T : FirearmController
 			{
-				T val = ItemHandsController.smethod_0<T>(player, weapon);
-				GClass720.HandleExceptions(smethod_7(val, player, weapon, false));
-				return val;
+				T controller = ItemHandsController.smethod_0<T>(player, weapon);
+				GClass720.HandleExceptions(smethod_7(controller, player, weapon, false));
+				return controller;
 			}
 
 			public void ValidateCurrentScopeIndex()
@@ -325,11 +322,11 @@ namespace EFT
 				}
 			}
 
-			private void OnSkillChanged(GClass1462 obj)
+			private void OnSkillChanged(GClass1462 skill)
 			{
 				// A resync happens for the bot reload skill, for any mastering change, or for a
 				// combat-class skill.
-				if (obj.Id == ESkillId.BotReload || obj is GClass1463 || ((GClass1464)obj).Class == ESkillClass.Combat)
+				if (skill.Id == ESkillId.BotReload || skill is GClass1463 || ((GClass1464)skill).Class == ESkillClass.Combat)
 				{
 					SyncWithCharacterSkills();
 				}
@@ -347,10 +344,10 @@ namespace EFT
 				}
 			}
 
-			public void OnCurrentWeaponBeingMastered(GClass1463 m)
+			public void OnCurrentWeaponBeingMastered(GClass1463 masterSkill)
 			{
 				// Only mastering groups that include this weapon's template trigger a resync.
-				if (m.MasteringGroup.Templates.Contains(Item.TemplateId))
+				if (masterSkill.MasteringGroup.Templates.Contains(Item.TemplateId))
 				{
 					SyncWithCharacterSkills();
 				}
@@ -358,12 +355,12 @@ namespace EFT
 
 			public void SetAnimatorAndProceduralValues(bool checkMalf = true)
 			{
-				float num = GClass1247.PastTime - _player.QuickdrawTime;
-				bool flag = _player.Inventory.Equipment.GetSlot(EquipmentSlot.Holster).Equals(Item.Parent.Container);
+				float sinceQuickdraw = GClass1247.PastTime - _player.QuickdrawTime;
+				bool inHolster = _player.Inventory.Equipment.GetSlot(EquipmentSlot.Holster).Equals(Item.Parent.Container);
 				// Within 1 second of a quickdraw from the holster, with no known malfunction, the
 				// pistol out-to-idle multiplier is used. The flag is cleared on both branches, so
 				// this applies once per draw.
-				if (checkMalf && _player.QuickdrawWeaponFast && num < 1f && flag && !Item.MalfState.IsKnownMalfunction(_player.ProfileId))
+				if (checkMalf && _player.QuickdrawWeaponFast && sinceQuickdraw < 1f && inHolster && !Item.MalfState.IsKnownMalfunction(_player.ProfileId))
 				{
 					float outToIdleSpeedMultForPistol = Singleton<GClass1103>.Instance.Malfunction.OutToIdleSpeedMultForPistol;
 					firearmsAnimator_0.SetSpeedParameters(1f, outToIdleSpeedMultForPistol);
@@ -466,11 +463,11 @@ namespace EFT
 
 			public void UpdateHipInnacuracy()
 			{
-				bool flag = AimingDevices.Length != 0 && AimingDevices.Any((GClass2007 x) => x.Type != GClass2007.SightType.Holo);
+				bool hasNonHoloSight = AimingDevices.Length != 0 && AimingDevices.Any((GClass2007 x) => x.Type != GClass2007.SightType.Holo);
 				// With any non-holo sight: 0.3 - ergo/400, so ergonomics 40 gives 0.2. Otherwise:
 				// 1 - clamp01(ergo/250 - 0.15), so ergonomics 100 gives 0.75. At 37.5 or below it
 				// stays 1, and at 287.5 or above it is 0.
-				HipInaccuracy = ((!flag) ? (1f - Mathf.Clamp01(gclass730_1.Value / 250f - 0.15f)) : (0.3f - gclass730_1.Value / 400f));
+				HipInaccuracy = ((!hasNonHoloSight) ? (1f - Mathf.Clamp01(gclass730_1.Value / 250f - 0.15f)) : (0.3f - gclass730_1.Value / 400f));
 				_player.ProceduralWeaponAnimation.Breath.HipPenalty = HipInaccuracy;
 			}
 
@@ -486,8 +483,7 @@ namespace EFT
 				// Only slots that hold an item with a sight count as aiming devices.
 				AimingDevices = (from slot in Item.AllSlots
 					where slot.ContainedItem != null && slot.ContainedItem.GetItemComponent<SightComponent>() != null
-					select slot into x
-					select new GClass2007(x)).ToArray();
+					select new GClass2007(slot)).ToArray();
 				// This reads the ergonomics marked dirty above and the AimingDevices just rebuilt,
 				// so it must stay after both.
 				UpdateHipInnacuracy();
@@ -562,9 +558,8 @@ namespace EFT
 				{
 					// The current aiming mode's sensitivity wins, and the weapon template value is
 					// the fallback. It is recomputed only while aiming.
-					float num = _player.ProceduralWeaponAnimation.CurrentAimingMod?.GetCurrentSensitivity ?? Item.Template.AimSensitivity;
-					float num2 = _player.GetAimingSensitivity();
-					_aimingSens = num * num2;
+					float modeSensitivity = _player.ProceduralWeaponAnimation.CurrentAimingMod?.GetCurrentSensitivity ?? Item.Template.AimSensitivity;
+					_aimingSens = modeSensitivity * _player.GetAimingSensitivity();
 				}
 			}
 
@@ -653,12 +648,11 @@ namespace EFT
 				if (!(WeaponRoot == null) && !(CurrentFireport.Original == null))
 				{
 					WeaponLn = Vector3.Distance(GunBaseTransform.position, CurrentFireport.Original.position);
-					GameObject[] array = gclass1392_0.MuzzleTransforms();
-					foreach (GameObject gameObject in array)
+					foreach (GameObject muzzle in gclass1392_0.MuzzleTransforms())
 					{
 						// Length is the farthest of the fireport and every muzzle transform from
 						// the gun base.
-						WeaponLn = Mathf.Max(WeaponLn, Vector3.Distance(GunBaseTransform.position, gameObject.transform.position));
+						WeaponLn = Mathf.Max(WeaponLn, Vector3.Distance(GunBaseTransform.position, muzzle.transform.position));
 					}
 					// A fireport scaled below 1 has the length divided back up; scale 0.5 doubles
 					// it. Scales of 1 or more are left as they are.
@@ -680,18 +674,16 @@ namespace EFT
 			{
 				// The barrel is traced backwards from the muzzle. Overlap is the part behind the
 				// first hit; for example, length 0.8 with a hit at 0.3 gives 0.5.
-				Vector3 vector = origin - WeaponRoot.up * ln;
-				if (GClass629.Linecast(origin, vector, out var hitInfo, EFTHardSettings.Instance.WEAPON_OCCLUSION_LAYERS, false, raycastHit_0, func_0))
+				Vector3 barrelEnd = origin - WeaponRoot.up * ln;
+				if (GClass629.Linecast(origin, barrelEnd, out var hitInfo, EFTHardSettings.Instance.WEAPON_OCCLUSION_LAYERS, false, raycastHit_0, func_0))
 				{
 					overlapsWithPlayer = hitInfo.collider.gameObject.layer == int_0;
 					return ln - hitInfo.distance;
 				}
 				// This casts from the player's vertical axis, at the muzzle's height, out to the
 				// muzzle. A hit means the whole barrel counts as overlapped.
-				Vector3 vector2 = origin - _player.Position;
-				Vector3 up = Vector3.up;
-				float num = Vector3.Dot(vector2, up);
-				if (GClass629.Linecast(_player.Position + num * up, origin, out hitInfo, EFTHardSettings.Instance.WEAPON_OCCLUSION_LAYERS, false, raycastHit_0, func_0))
+				float muzzleHeight = Vector3.Dot(origin - _player.Position, Vector3.up);
+				if (GClass629.Linecast(_player.Position + muzzleHeight * Vector3.up, origin, out hitInfo, EFTHardSettings.Instance.WEAPON_OCCLUSION_LAYERS, false, raycastHit_0, func_0))
 				{
 					overlapsWithPlayer = hitInfo.collider.gameObject.layer == int_0;
 					return ln;
