@@ -48,7 +48,7 @@ public class GClass1397
 
 	public static GClass1397 Create(Player player, Func<GInterface9> animatorGetter, Func<GInterface24> characterControllerGetter, LayerMask movementMask)
 	{
-		GClass1397 gclass = new GClass1397
+		GClass1397 context = new GClass1397
 		{
 			player = player,
 			PoseLevel = 1f,
@@ -56,8 +56,8 @@ public class GClass1397
 			CharacterMovementSpeed = 1f,
 			IsGrounded = true
 		};
-		gclass.CurrentState = new MovementState(gclass, player);
-		return gclass;
+		context.CurrentState = new MovementState(context, player);
+		return context;
 	}
 
 	public void Dispose()
@@ -120,15 +120,15 @@ public class GClass1397
 	{
 		get
 		{
-			float num = 1f;
+			float maxSpeed = 1f;
 			foreach ((float limit, float until) in this.dictionary_0.Values)
 			{
 				if (until > Time.time)
 				{
-					num = Math.Min(num, limit);
+					maxSpeed = Math.Min(maxSpeed, limit);
 				}
 			}
-			return num;
+			return maxSpeed;
 		}
 	}
 
@@ -177,11 +177,7 @@ public class GClass1397
 		}
 		this.IsGrounded = true;
 		this.UpdateState();
-		Action<float> onGrounded = this.OnGrounded;
-		if (onGrounded != null)
-		{
-			onGrounded(Mathf.Max(this.float_0 - this.player.Transform.position.y, 0f));
-		}
+		this.OnGrounded?.Invoke(Mathf.Max(this.float_0 - this.player.Transform.position.y, 0f));
 	}
 
 	public StationaryWeapon StationaryWeapon { get; set; }
@@ -240,13 +236,13 @@ public class GClass1397
 		{
 			return;
 		}
-		bool flag = Vector3.Dot(this.InputMotion, this.InputMotion) >= float.Epsilon;
+		bool moving = Vector3.Dot(this.InputMotion, this.InputMotion) >= float.Epsilon;
 		if (this.IsInPronePose)
 		{
-			this.SetState(flag ? EPlayerState.ProneMove : EPlayerState.ProneIdle);
+			this.SetState(moving ? EPlayerState.ProneMove : EPlayerState.ProneIdle);
 			return;
 		}
-		this.SetState(!flag ? EPlayerState.Idle : (this.IsSprintEnabled ? EPlayerState.Sprint : EPlayerState.Run));
+		this.SetState(!moving ? EPlayerState.Idle : (this.IsSprintEnabled ? EPlayerState.Sprint : EPlayerState.Run));
 	}
 
 	private void SetState(EPlayerState next)
@@ -258,10 +254,6 @@ public class GClass1397
 		}
 		this.CurrentState.Name = next;
 		this.player.Physical.Sprinting = next == EPlayerState.Sprint;
-		Action<EPlayerState, EPlayerState> onStateChanged = this.OnStateChanged;
-		if (onStateChanged != null)
-		{
-			onStateChanged(name, next);
-		}
+		this.OnStateChanged?.Invoke(name, next);
 	}
 }

@@ -27,12 +27,12 @@ public class GClass700<T>
 	/// </summary>
 	public static T GenerateDrop(List<GClass700<T>.GStruct38<float, T>> drops)
 	{
-		float num = 0f;
+		float totalWeight = 0f;
 		foreach (GClass700<T>.GStruct38<float, T> drop in drops)
 		{
-			num += drop.Weight;
+			totalWeight += drop.Weight;
 		}
-		return GClass700<T>.GenerateDrop(drops, (float)GClass700<T>.random_0.NextDouble() * num);
+		return GClass700<T>.GenerateDrop(drops, (float)GClass700<T>.random_0.NextDouble() * totalWeight);
 	}
 
 	/// <summary>
@@ -40,11 +40,11 @@ public class GClass700<T>
 	/// </summary>
 	public static T GenerateDrop(List<GClass700<T>.GStruct38<float, T>> drops, float roll)
 	{
-		float num = 0f;
+		float weightSum = 0f;
 		foreach (GClass700<T>.GStruct38<float, T> drop in drops)
 		{
-			num += drop.Weight;
-			if (roll < num)
+			weightSum += drop.Weight;
+			if (roll < weightSum)
 			{
 				return drop.Value;
 			}

@@ -67,12 +67,12 @@ namespace EFT
 		public void Rotate(Vector2 delta, bool ignoreClamp)
 		{
 			Vector2 rotation = this.gclass1397_0.Rotation;
-			float num = rotation.y + delta.y;
+			float pitch = rotation.y + delta.y;
 			if (!ignoreClamp)
 			{
-				num = Mathf.Clamp(num, this.player_0.RotationPitchLimit.x, this.player_0.RotationPitchLimit.y);
+				pitch = Mathf.Clamp(pitch, this.player_0.RotationPitchLimit.x, this.player_0.RotationPitchLimit.y);
 			}
-			this.gclass1397_0.Rotation = new Vector2(rotation.x + delta.x, num);
+			this.gclass1397_0.Rotation = new Vector2(rotation.x + delta.x, pitch);
 		}
 
 		/// <summary>

@@ -172,8 +172,8 @@ namespace EFT
 			/// </summary>
 			public void LateUpdate()
 			{
-				bool flag = false;
-				this.float_2 = ((this.WeaponLn > 0f) ? this.CalculateOverlap(this.CurrentFireport.Original.position, this.WeaponLn, ref flag) : 0f);
+				bool overlapsWithPlayer = false;
+				this.float_2 = ((this.WeaponLn > 0f) ? this.CalculateOverlap(this.CurrentFireport.Original.position, this.WeaponLn, ref overlapsWithPlayer) : 0f);
 			}
 
 			public object method_51()

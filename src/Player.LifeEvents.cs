@@ -77,11 +77,7 @@ namespace EFT
 		/// </summary>
 		public void Say(EPhraseTrigger trigger, bool demand, float delay, ETagStatus mask, int probability, bool aggressive)
 		{
-			Action<EPhraseTrigger, int> onPhraseSaid = this.action_11;
-			if (onPhraseSaid != null)
-			{
-				onPhraseSaid(trigger, probability);
-			}
+			this.action_11?.Invoke(trigger, probability);
 		}
 	}
 }
