@@ -400,13 +400,13 @@ namespace EFT
 			// GClass2180 operations are excluded and always go through the hands controller.
 			if (!(operation is GClass2180) && this.Slot_0 == to.Container)
 			{
-				this.callback_0 = @class.callback;
+				this._setInHandsCallback = @class.callback;
 				this.TryProceed(item, new Callback<GInterface93>(@class.method_0), false);
 				return;
 			}
 			if ((item.Parent != to || operation is GClass2180) && this.HandsController.CanExecute(operation))
 			{
-				this.callback_0 = @class.callback;
+				this._setInHandsCallback = @class.callback;
 				this.GClass2100_0.RaiseInOutProcessEvents(new GEventArgs17(this.HandsController.Item, CommandStatus.Begin));
 				this.HandsController.Execute(operation, new Callback(@class.method_1));
 				return;
@@ -722,11 +722,11 @@ namespace EFT
 		{
 			get
 			{
-				return this.genericEventTranslator_0;
+				return this._eventTranslator;
 			}
 			private set
 			{
-				this.genericEventTranslator_0 = value;
+				this._eventTranslator = value;
 			}
 		}
 
@@ -734,11 +734,11 @@ namespace EFT
 		{
 			get
 			{
-				return this.gclass1371_0;
+				return this._nightVisionObserver;
 			}
 			protected set
 			{
-				this.gclass1371_0 = value;
+				this._nightVisionObserver = value;
 			}
 		}
 
@@ -746,11 +746,11 @@ namespace EFT
 		{
 			get
 			{
-				return this.gclass1371_1;
+				return this._thermalVisionObserver;
 			}
 			protected set
 			{
-				this.gclass1371_1 = value;
+				this._thermalVisionObserver = value;
 			}
 		}
 
@@ -758,11 +758,11 @@ namespace EFT
 		{
 			get
 			{
-				return this.gclass1371_2;
+				return this._faceShieldObserver;
 			}
 			protected set
 			{
-				this.gclass1371_2 = value;
+				this._faceShieldObserver = value;
 			}
 		}
 
@@ -770,11 +770,11 @@ namespace EFT
 		{
 			get
 			{
-				return this.gclass1371_3;
+				return this._secondaryFaceShieldObserver;
 			}
 			protected set
 			{
-				this.gclass1371_3 = value;
+				this._secondaryFaceShieldObserver = value;
 			}
 		}
 
@@ -782,11 +782,11 @@ namespace EFT
 		{
 			get
 			{
-				return this.string_0;
+				return this._locationId;
 			}
 			set
 			{
-				this.string_0 = value;
+				this._locationId = value;
 			}
 		}
 
@@ -794,11 +794,11 @@ namespace EFT
 		{
 			get
 			{
-				return this.ispawnPoint_0;
+				return this._spawnPoint;
 			}
 			set
 			{
-				this.ispawnPoint_0 = value;
+				this._spawnPoint = value;
 			}
 		}
 
@@ -818,11 +818,11 @@ namespace EFT
 		{
 			get
 			{
-				return this.interactableObject_0;
+				return this._interactableObject;
 			}
 			private set
 			{
-				this.interactableObject_0 = value;
+				this._interactableObject = value;
 			}
 		}
 
@@ -842,11 +842,11 @@ namespace EFT
 		{
 			get
 			{
-				return this.player_0;
+				return this._lookTargetPlayer;
 			}
 			private set
 			{
-				this.player_0 = value;
+				this._lookTargetPlayer = value;
 			}
 		}
 
@@ -854,11 +854,11 @@ namespace EFT
 		{
 			get
 			{
-				return this.placeItemTrigger_0;
+				return this._placeItemTrigger;
 			}
 			set
 			{
-				this.placeItemTrigger_0 = value;
+				this._placeItemTrigger = value;
 			}
 		}
 
@@ -866,11 +866,11 @@ namespace EFT
 		{
 			get
 			{
-				return this.exfiltrationPoint_0;
+				return this._exfiltrationPoint;
 			}
 			private set
 			{
-				this.exfiltrationPoint_0 = value;
+				this._exfiltrationPoint = value;
 			}
 		}
 

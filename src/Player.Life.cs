@@ -162,18 +162,18 @@ namespace EFT
 
 		private void method_82()
 		{
-			this.playerToGrassConnector_0 = base.gameObject.AddComponent<PlayerToGrassConnector>();
-			this.playerToGrassConnector_0.Init(this);
+			this._grassConnector = base.gameObject.AddComponent<PlayerToGrassConnector>();
+			this._grassConnector.Init(this);
 		}
 
 		private void method_83()
 		{
-			if (this.playerToGrassConnector_0 == null)
+			if (this._grassConnector == null)
 			{
 				return;
 			}
-			this.playerToGrassConnector_0.Remove(this);
-			UnityEngine.Object.Destroy(this.playerToGrassConnector_0);
+			this._grassConnector.Remove(this);
+			UnityEngine.Object.Destroy(this._grassConnector);
 		}
 
 		[Obsolete("Use Player.Transform instead!", true)]

@@ -176,11 +176,11 @@ namespace EFT
         {
             get
             {
-                return this.gclass1397_0;
+                return this._movementContext;
             }
             protected set
             {
-                this.gclass1397_0 = value;
+                this._movementContext = value;
             }
         }
 
@@ -460,9 +460,8 @@ namespace EFT
 
         private void SetTilt(float dir)
         {
-            // float_2 keeps the last requested tilt.
-            this.float_2 = dir;
-            this.CurrentState.SetTilt(this.float_2);
+            this._tiltValue = dir;
+            this.CurrentState.SetTilt(this._tiltValue);
         }
 
         /// <summary>
@@ -477,7 +476,7 @@ namespace EFT
             x *= 0.1f;
             this.CurrentState.SetTilt(this.MovementContext.Tilt + x);
             // Reads back the tilt the state now holds, not the requested sum.
-            this.float_2 = this.MovementContext.Tilt;
+            this._tiltValue = this.MovementContext.Tilt;
         }
 
         /// <summary>
