@@ -645,7 +645,7 @@ namespace EFT
 				{
 					return;
 				}
-				if (!(WeaponRoot == null) && !(CurrentFireport.Original == null))
+				if (WeaponRoot != null && CurrentFireport.Original != null)
 				{
 					WeaponLn = Vector3.Distance(GunBaseTransform.position, CurrentFireport.Original.position);
 					foreach (GameObject muzzle in gclass1392_0.MuzzleTransforms())
